@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Web.Services.Protocols;
-using MivaTo.Wizard;
 
 // log4net logging
 using log4net;

@@ -11,7 +11,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Windows.Forms;
 using VMware.Binding.WsTrust;
-using VMware.Vim;
 
 namespace MivaTo
 {

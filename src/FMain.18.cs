@@ -1,9 +1,7 @@
 namespace MivaTo
 {
     using System.Collections.Concurrent;
-    using System.Data.HashFunction;
     using System.DirectoryServices;
-    using System.Reactive.Linq;
     using System.Security.Cryptography;
     using System.Security.Cryptography.X509Certificates;
     using System.Web.UI;
@@ -16,12 +14,5 @@ namespace MivaTo
     using log4net.Layout;
     using Microsoft.Win32;
     using Newtonsoft.Json;
-    using MivaTo.CpuId;
-    using MivaTo.Events;
-    using MivaTo.IP2Location;
-    using MivaTo.MaxMind;
-    using MivaTo.Resources.Language;
-    using MivaTo.Util;
-    using VMware.Vim;
     using log4net.Core;
 }

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using VMware.Vim;
 using System.Security;
 using System.ServiceModel.Description;
 using System.Data.SqlClient;

@@ -11,7 +11,6 @@ using System.Security.Principal;
 using System.Web;
 using System.Windows.Forms;
 using Vim25Api;
-using static MivaTo.WinApi;
 
 namespace MivaTo
 {

@@ -231,9 +231,9 @@ namespace MivaTo
                         CustomFieldValue[] cust = VISDK.GetCustomFieldValueForVM(inc_i_vm);
                         // A custom value whose column was not created above throws here. It is
                         // logged and the remaining values are still set.
-                        for (int i = cust.Length; i > 0; i--)
+                        for (int j = cust.Length; j > 0; j--)
                         {
-                           var myCustomValue = (Vim25Api.CustomFieldStringValue)cust.GetValue(i - 1);
+                           var myCustomValue = (Vim25Api.CustomFieldStringValue)cust.GetValue(j - 1);
                            try
                            {
                               dataGridvUSB.Rows[row].Cells["CustomField" + myCustomValue.key].Value = myCustomValue.value;

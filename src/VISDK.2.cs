@@ -660,9 +660,9 @@ namespace MivaTo
                             int x = 0;
                             for (x = 0; x < pArr.Length; x++)
                             {
-                                if (pArr[j].name == "vm") break;
+                                if (pArr[x].name == "vm") break;
                             }
-                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x-1].val)
+                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x].val)
                             {
                                 if (isVirtualMachine(mor.Value))
                                 {
@@ -682,9 +682,9 @@ namespace MivaTo
                             int x = 0;
                             for (x = 0; x < pArr.Length; x++)
                             {
-                                if (pArr[j].name == "vm") break;
+                                if (pArr[x].name == "vm") break;
                             }
-                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x-1].val)
+                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x].val)
                             {
                                 vmCounter = vmCounter + GetNumberofVCPUs(mor.Value);
                             }
@@ -701,9 +701,9 @@ namespace MivaTo
                             int x = 0;
                             for (x = 0; x < pArr.Length; x++)
                             {
-                                if (pArr[j].name == "vm") break;
+                                if (pArr[x].name == "vm") break;
                             }
-                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x-1].val)
+                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x].val)
                             {
                                 vmCounter = vmCounter + GetTotalvRAM(mor.Value);
                             }
@@ -718,9 +718,9 @@ namespace MivaTo
                             int x = 0;
                             for (x = 0; x < pArr.Length; x++)
                             {
-                                if (pArr[j].name == "vm") break;
+                                if (pArr[x].name == "vm") break;
                             }
-                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x-1].val)
+                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x].val)
                             {
                                 vmCounter = vmCounter + GetVMUsedMemory(mor.Value);
                             }
@@ -735,9 +735,9 @@ namespace MivaTo
                             int x = 0;
                             for (x = 0; x < pArr.Length; x++)
                             {
-                                if (pArr[j].name == "vm") break;
+                                if (pArr[x].name == "vm") break;
                             }
-                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x-1].val)
+                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x].val)
                             {
                                 vmCounter = vmCounter + GetVMSwappedMemory(mor.Value);
                             }
@@ -752,9 +752,9 @@ namespace MivaTo
                             int x = 0;
                             for (x = 0; x < pArr.Length; x++)
                             {
-                                if (pArr[j].name == "vm") break;
+                                if (pArr[x].name == "vm") break;
                             }
-                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x-1].val)
+                            foreach (Vim25Api.ManagedObjectReference mor in (Vim25Api.ManagedObjectReference[])pArr[x].val)
                             {
                                 vmCounter = vmCounter + GetVMBalloonedMemory(mor.Value);
                             }

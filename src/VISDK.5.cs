@@ -160,6 +160,7 @@ namespace MivaTo {
                     myPropertyFilterSpec, null);
 
                 _ResourcePoolInventory.Clear();
+                _ResourcePool.Clear();
 
                 int i;
                 for (i = 0; i < myObjectContent.Length; i++) {
