@@ -95,7 +95,7 @@ namespace MivaTo
                     // Tag columns are inserted one after another, starting just before
                     // vInfoDatacenter. The index only moves when a column is actually inserted,
                     // which keeps the new tag columns next to each other.
-                    int index = dataGridvInfo.Columns["vInfoDatacenter"].Index - 1;   //Tag columns should be imnmediately before vInfoDatacenter
+                    int index = dataGridvInfo.Columns["vInfoDataCenter"].Index - 1;   //Tag columns should be imnmediately before vInfoDatacenter
 
                     foreach (Hashtable t in Tag)
                     {
@@ -831,7 +831,7 @@ namespace MivaTo
 
             dataGridvInfo.AutoResizeColumns();
 
-            string sort = "vInfoVMname";
+            string sort = "vInfoVMName";
             // The user's current sort column is kept across refreshes. The name is the default
             // only when nothing has been sorted yet.
             if (dataGridvInfo.SortedColumn != null) { sort = dataGridvInfo.SortedColumn.Name; }

@@ -592,13 +592,13 @@ namespace MivaTo
             if (VISDK.APIVersion >= 400)
             {
                 // Both branches make the same three columns visible.
-                dataGridvSnapshot.Columns["vSnapshotSizeVMSN"].Visible = true;
+                dataGridvSnapshot.Columns["vSnapshotSizeVmsn"].Visible = true;
                 dataGridvSnapshot.Columns["vSnapshotSizeTotal"].Visible = true;
                 dataGridvSnapshot.Columns["vSnapshotFilename"].Visible = true;
             }
             else
             {
-                dataGridvSnapshot.Columns["vSnapshotSizeVMSN"].Visible = true;
+                dataGridvSnapshot.Columns["vSnapshotSizeVmsn"].Visible = true;
                 dataGridvSnapshot.Columns["vSnapshotSizeTotal"].Visible = true;
                 dataGridvSnapshot.Columns["vSnapshotFilename"].Visible = true;
             }
