@@ -524,7 +524,7 @@ namespace MivaTo
             MethodBase m = System.Reflection.MethodBase.GetCurrentMethod();
 			if (logger.IsDebugEnabled) { logger.Debug(m.Name + " Started"); }
 
-            // The command is set before the dialog opens and is not cleared when the user cancels.
+            // The command is set before the dialog opens and cleared on cancel and after the export.
             CommandToExecute = "ExportAll2xls";
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "Excel worksheet (*.xlsx)|*.xlsx";
@@ -535,6 +535,7 @@ namespace MivaTo
 
             if (saveFileDialog.ShowDialog() == DialogResult.Cancel)
             {
+                CommandToExecute = null;
                 return;
             }
 

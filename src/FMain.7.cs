@@ -625,9 +625,9 @@ namespace MivaTo
             if (logger.IsDebugEnabled) { logger.Debug(m.Name + " Started"); };
             for (int i = 0; i < this.dataGridvCD.RowCount; i++)
             {
-                // A row counts as checked only when the cell holds the string "1". Any other value
-                // type, such as a bool, makes the cast fail or the test false.
-                if ((string)this.dataGridvCD.Rows[i].Cells[0].Value == "1") //Check if this row is checked
+                // A row counts as checked when its box shows ticked: the column's TrueValue "1"
+                // on .NET, a bool on Mono (whose check box cell ignores TrueValue).
+                if (Equals(this.dataGridvCD.Rows[i].Cells[0].FormattedValue, true)) //Check if this row is checked
                 {
                     string label = this.dataGridvCD.Rows[i].Cells["vCDLabel"].Value.ToString();
                     // Convert.ToInt16 limits inventory rows to 32767. A higher index overflows and

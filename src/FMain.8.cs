@@ -327,8 +327,8 @@ namespace MivaTo
 
          for (int i = 0; i < dataGridvUSB.RowCount; i++)
          {
-            // A row counts as selected only when its checkbox value is the string "1".
-            if ((string)dataGridvUSB.Rows[i].Cells[0].Value == "1")  // do we need to disconnect the hardware interface?
+            // A row counts as selected when its box shows ticked ("1" on .NET, a bool on Mono).
+            if (Equals(dataGridvUSB.Rows[i].Cells[0].FormattedValue, true))  // do we need to disconnect the hardware interface?
             {
                String strLabel = dataGridvUSB.Rows[i].Cells["vUSBLabel"].Value.ToString();
                // The inventory index is parsed back from the vUSBVMRef cell written during the

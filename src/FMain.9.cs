@@ -322,7 +322,7 @@ namespace MivaTo
             }
             for (int r = 0; r < this.dataGridvTools.RowCount; r++)
             {
-                if ((String)dataGridvTools.Rows[r].Cells[0].Value == "1")
+                if (Equals(dataGridvTools.Rows[r].Cells[0].FormattedValue, true))
                 {
 
                     String vmName = dataGridvTools.Rows[r].Cells[1].Value.ToString();

@@ -19,6 +19,10 @@ namespace MivaTo
             System.Reflection.MethodBase m = System.Reflection.MethodBase.GetCurrentMethod();
             if (logger.IsDebugEnabled) { logger.Debug(m.Name + " Started"); }
 
+            // Zombie files need the complete datastore search results; the wait comes before the
+            // grid is cleared, so a call made while waiting cannot mix its rows with these.
+            if (HealthClass.CheckZombies) { WaitForBrowseThread(); }
+
             Application.DoEvents();
             this.Cursor = Cursors.WaitCursor;
             dataGridvHealth.Rows.Clear();
@@ -82,8 +86,6 @@ namespace MivaTo
             // datastores and that no VM of the inventory names in its file layout or vmx path.
             if (HealthClass.CheckZombies)
             {
-                WaitForBrowseThread();
-
                 HashSet<string> vmFiles = new HashSet<string>();
                 for (int i = 0; i < VISDK.InventoryCounter; i++)
                 {

@@ -16,6 +16,11 @@ namespace MivaTo
         public FMain()
         {
             log4net.Config.XmlConfigurator.Configure();
+            // Mono's web client resumes its reads on the caller's synchronization context; on the
+            // UI thread, blocked in a SOAP call (vHost, keep-alive, actions), that never runs. With
+            // no WinForms context the reads resume on the thread pool.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             InitializeComponent();
         }
 

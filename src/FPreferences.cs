@@ -222,6 +222,9 @@ namespace MivaTo
             this.numAutoRefreshInterval.Size = new System.Drawing.Size(50, 20);
             this.numAutoRefreshInterval.TabIndex = 7;
             this.numAutoRefreshInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // Arrows on the left as in FHealthCheckProperties; Mono hides right-aligned text
+            // beside arrows on the right.
+            this.numAutoRefreshInterval.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
             this.numAutoRefreshInterval.Value = new decimal(new int[] {
             10,
             0,

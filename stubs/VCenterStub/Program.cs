@@ -66,6 +66,8 @@ namespace VCenterStub
             }
         }
 
+        // One request per connection, answered with "Connection: close": with kept-alive connections
+        // Mono's WCF client now and then waits forever for an answer that was already sent.
         static void Serve(TcpClient client, X509Certificate2 cert)
         {
             try
@@ -74,30 +76,27 @@ namespace VCenterStub
                 using (SslStream ssl = new SslStream(client.GetStream(), false))
                 {
                     ssl.AuthenticateAsServer(cert, false, SslProtocols.Tls12 | SslProtocols.Tls11 | SslProtocols.Tls, false);
-                    while (true)
+                    HttpRequest req = ReadRequest(ssl);
+                    if (req == null) return;
+                    HttpResponse resp;
+                    try
                     {
-                        HttpRequest req = ReadRequest(ssl);
-                        if (req == null) return;
-                        HttpResponse resp;
-                        try
-                        {
-                            resp = Dispatch(req);
-                        }
-                        catch (Exception e)
-                        {
-                            Console.Error.WriteLine(e);
-                            resp = new HttpResponse { Status = 500, Reason = "Internal Server Error", ContentType = "text/plain", Body = Encoding.UTF8.GetBytes(e.Message) };
-                        }
-                        WriteResponse(ssl, resp);
-                        string conn = req.Header("Connection");
-                        if (conn != null && conn.Equals("close", StringComparison.OrdinalIgnoreCase)) return;
+                        resp = Dispatch(req);
                     }
+                    catch (Exception e)
+                    {
+                        Console.Error.WriteLine(e);
+                        resp = new HttpResponse { Status = 500, Reason = "Internal Server Error", ContentType = "text/plain", Body = Encoding.UTF8.GetBytes(e.Message) };
+                    }
+                    WriteResponse(ssl, resp);
                 }
             }
-            catch (IOException) { }
             catch (Exception e)
             {
-                Console.Error.WriteLine(e.GetType().Name + ": " + e.Message);
+                // A client closing its connection is normal; anything else is reported.
+                Exception inner = e is AggregateException ? e.GetBaseException() : e;
+                if (!(inner is IOException) && !(inner is SocketException))
+                    Console.Error.WriteLine(inner.GetType().Name + ": " + inner.Message);
             }
         }
 
@@ -154,13 +153,8 @@ namespace VCenterStub
                 int c = h.IndexOf(':');
                 if (c > 0) req.Headers[h.Substring(0, c).Trim()] = h.Substring(c + 1).Trim();
             }
-            string expect = req.Header("Expect");
-            if (expect != null && expect.Equals("100-continue", StringComparison.OrdinalIgnoreCase))
-            {
-                byte[] cont = Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n");
-                s.Write(cont, 0, cont.Length);
-                s.Flush();
-            }
+            // "Expect: 100-continue" gets no interim answer: Mono's client sends the body without waiting
+            // for it, and an interim "100 Continue" now and then leaves its request hanging.
             string te = req.Header("Transfer-Encoding");
             if (te != null && te.IndexOf("chunked", StringComparison.OrdinalIgnoreCase) >= 0)
             {
@@ -194,6 +188,7 @@ namespace VCenterStub
             sb.Append("HTTP/1.1 ").Append(resp.Status).Append(' ').Append(resp.Reason).Append("\r\n");
             sb.Append("Content-Type: ").Append(resp.ContentType).Append("\r\n");
             sb.Append("Content-Length: ").Append(resp.Body.Length).Append("\r\n");
+            sb.Append("Connection: close\r\n");
             foreach (KeyValuePair<string, string> kv in resp.Headers)
                 sb.Append(kv.Key).Append(": ").Append(kv.Value).Append("\r\n");
             sb.Append("\r\n");

@@ -27,7 +27,6 @@ namespace VCenterStub
         const string LoginFailed = "Cannot complete login due to an incorrect user name or password.";
 
         static readonly Dictionary<string, XmlSerializer> serializers = new Dictionary<string, XmlSerializer>();
-        static readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
         static readonly HashSet<string> nonces = new HashSet<string>();
 
         static XmlSerializer Serializer(Type t, string element)
@@ -126,7 +125,6 @@ namespace VCenterStub
                 case "LoginBySSPI":
                     return LoginBySSPI(c, c.Param<string>("base64Token"));
                 case "Logout":
-                    lock (sessions) sessions.Remove(c.Session);
                     return Void;
                 case "CurrentTime":
                     return DateTime.UtcNow;
@@ -138,9 +136,6 @@ namespace VCenterStub
                         if (r == null) throw new SoapFault("A specified parameter was not correct: token", null);
                         return r;
                     }
-                case "CancelRetrievePropertiesEx":
-                    Collector.ContinueRetrievePropertiesEx(c.Param<string>("token"));
-                    return Void;
                 case "CreateFilter":
                     return Collector.CreateFilter(c.Session, c.Param<PropertyFilterSpec>("spec"));
                 case "WaitForUpdates":
@@ -171,7 +166,6 @@ namespace VCenterStub
         static UserSession NewSession(Call c, string user)
         {
             string key = Guid.NewGuid().ToString();
-            lock (sessions) sessions[key] = user;
             c.NewCookie = key;
             return new UserSession { key = key, userName = user };
         }
