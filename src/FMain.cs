@@ -50,6 +50,7 @@ namespace MivaTo
                     if (logger.IsDebugEnabled)
                         logger.Debug(method.Name + " Please check the documentation for the commandline options message and close().");
                     Close();
+                    return;
                 }
 
                 // Each of these is null when the option is absent or is the last argument.
