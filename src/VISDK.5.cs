@@ -823,7 +823,7 @@ namespace MivaTo {
             }
         }
 
-        private static VimPortType GetVimService(string url, string username= null, string password = null,
+        internal static VimPortType GetVimService(string url, string username= null, string password = null,
             X509Certificate2 signingCertificate = null, XmlElement rawToken = null) {
             var methodname = MethodBase.GetCurrentMethod();
             if (logger.IsDebugEnabled) {

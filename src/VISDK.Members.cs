@@ -517,33 +517,7 @@ namespace MivaTo
         /// </summary>
         public static string GetSummaryConfigAnnotation(int index)
         {
-            MethodBase mb = null;
-            if (logger.IsDebugEnabled)
-            {
-                mb = MethodInfo.GetCurrentMethod();
-                logger.Debug(mb.Name + " Started for index " + index.ToString());
-            }
-
-            string r = null;
-
-            try
-            {
-                DynamicProperty[] pArr = _Inventory[index].propSet;
-                for (int j = 0; j < pArr.Length; j++)
-                {
-                    if (pArr[j].name == "summary.config.annotation")
-                    {
-                        r = (string)pArr[j].val;
-                        break;
-                    }
-                }
-            }
-            catch (Exception e)
-            {
-                if (logger.IsDebugEnabled) { logger.Debug(mb.Name + " Handled Exception: " + e.Message); }
-            }
-            if (logger.IsDebugEnabled) { logger.Debug(mb.Name + " Exit"); }
-            return r;
+            return GetInventoryProperty(index, "summary.config.annotation");
         }
 
 

@@ -6,7 +6,6 @@ using System.Xml;
 using log4net;
 using Sspi;
 using Vim25Api;
-using VMware.Binding.WsTrust;
 
 namespace MivaTo.LoginSSPI.Api
 {
@@ -28,37 +27,41 @@ namespace MivaTo.LoginSSPI.Api
         /// </summary>
         public void ConnectBySspi(string package, string server, string servicePrincipalName)
         {
-            MethodBase m = null;
-            if (logger.IsDebugEnabled)
+            Exchange(package, server, servicePrincipalName, e =>
             {
-                m = MethodBase.GetCurrentMethod();
-                logger.Debug(m.Name + " Started for " + package + " " + server + " " + servicePrincipalName);
-            }
-
-            Open(server);
-            SspiClientContext context = new SspiClientContext(package, servicePrincipalName);
-            string token = context.NextToken(null);
-            while (_session == null)
-            {
-                try
-                {
-                    _session = VimService.LoginBySSPI(Sic.sessionManager, token, null);
-                }
-                catch (FaultException<SSPIChallenge> e)
-                {
-                    if (logger.IsDebugEnabled) { logger.Debug(m.Name + " SSPIChallenge"); }
-                    token = context.NextToken(e.Detail.base64Token);
-                }
-            }
-
-            if (logger.IsDebugEnabled) { logger.Debug(m.Name + " Exit " + _session.userName); }
+                FaultException<SSPIChallenge> challenge = e as FaultException<SSPIChallenge>;
+                return challenge == null ? null : challenge.Detail.base64Token;
+            });
         }
 
         /// <summary>
         /// The same exchange, with the challenge token read from the fault's detail XML (element
-        /// base64Token). A fault without that element is the server's refusal and is thrown on.
+        /// base64Token).
         /// </summary>
         public void ConnectBySspiCustomException(string package, string server, string servicePrincipalName)
+        {
+            Exchange(package, server, servicePrincipalName, e =>
+            {
+                string challenge = null;
+                MessageFault fault = e.CreateMessageFault();
+                if (fault.HasDetail)
+                {
+                    XmlDictionaryReader reader = fault.GetReaderAtDetailContents();
+                    while (challenge == null && reader.Read())
+                    {
+                        if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "base64Token")
+                            challenge = reader.ReadElementContentAsString();
+                    }
+                }
+                return challenge;
+            });
+        }
+
+        /// <summary>
+        /// Token, LoginBySSPI, and on a challenge the next token, until a session comes back. A
+        /// fault that carries no challenge is the server's refusal and is thrown on.
+        /// </summary>
+        private void Exchange(string package, string server, string servicePrincipalName, Func<FaultException, string> readChallenge)
         {
             MethodBase m = null;
             if (logger.IsDebugEnabled)
@@ -67,7 +70,12 @@ namespace MivaTo.LoginSSPI.Api
                 logger.Debug(m.Name + " Started for " + package + " " + server + " " + servicePrincipalName);
             }
 
-            Open(server);
+            VimService = VISDK.GetVimService("https://" + server + "/sdk");
+            ManagedObjectReference svcRef = new ManagedObjectReference();
+            svcRef.type = "ServiceInstance";
+            svcRef.Value = "ServiceInstance";
+            Sic = VimService.RetrieveServiceContent(svcRef);
+
             SspiClientContext context = new SspiClientContext(package, servicePrincipalName);
             string token = context.NextToken(null);
             while (_session == null)
@@ -78,17 +86,7 @@ namespace MivaTo.LoginSSPI.Api
                 }
                 catch (FaultException e)
                 {
-                    string challenge = null;
-                    MessageFault fault = e.CreateMessageFault();
-                    if (fault.HasDetail)
-                    {
-                        XmlDictionaryReader reader = fault.GetReaderAtDetailContents();
-                        while (challenge == null && reader.Read())
-                        {
-                            if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "base64Token")
-                                challenge = reader.ReadElementContentAsString();
-                        }
-                    }
+                    string challenge = readChallenge(e);
                     if (challenge == null) throw;
                     if (logger.IsDebugEnabled) { logger.Debug(m.Name + " SSPIChallenge"); }
                     token = context.NextToken(challenge);
@@ -96,26 +94,6 @@ namespace MivaTo.LoginSSPI.Api
             }
 
             if (logger.IsDebugEnabled) { logger.Debug(m.Name + " Exit " + _session.userName); }
-        }
-
-        /// <summary>
-        /// Makes the service channel to https://server/sdk with the same binding as
-        /// VISDK.GetVimService and reads the ServiceContent.
-        /// </summary>
-        private void Open(string server)
-        {
-            Binding binding = SamlTokenHelper.GetWcfBinding();
-            binding.Name = "MivaTo";
-            binding.SendTimeout = new TimeSpan(0, 25, 0);
-            binding.ReceiveTimeout = new TimeSpan(0, 25, 0);
-
-            ChannelFactory<VimPortType> cf = new ChannelFactory<VimPortType>(binding, new EndpointAddress("https://" + server + "/sdk"));
-            VimService = cf.CreateChannel();
-
-            ManagedObjectReference svcRef = new ManagedObjectReference();
-            svcRef.type = "ServiceInstance";
-            svcRef.Value = "ServiceInstance";
-            Sic = VimService.RetrieveServiceContent(svcRef);
         }
     }
 }

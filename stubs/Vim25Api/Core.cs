@@ -64,6 +64,8 @@ namespace Vim25Api
         public string type;
         public string path;
         public bool skip;
+        // Sent only when set, as in the vim25 schema, where skip is minOccurs="0".
+        [XmlIgnore] public bool skipSpecified;
         [XmlElement("selectSet")] public SelectionSpec[] selectSet;
     }
 
@@ -358,12 +360,29 @@ namespace Vim25Api
     }
 
     [XmlType(Namespace = "urn:vim25")]
+    [XmlInclude(typeof(FolderFileInfo)), XmlInclude(typeof(VmConfigFileInfo)), XmlInclude(typeof(TemplateConfigFileInfo))]
+    [XmlInclude(typeof(VmDiskFileInfo)), XmlInclude(typeof(VmLogFileInfo)), XmlInclude(typeof(VmNvramFileInfo))]
+    [XmlInclude(typeof(VmSnapshotFileInfo)), XmlInclude(typeof(IsoImageFileInfo)), XmlInclude(typeof(FloppyImageFileInfo))]
     public partial class FileInfo
     {
         public string path;
         public string friendlyName;
         public long fileSize;
+        public DateTime modification;
+        [XmlIgnore] public bool modificationSpecified;
+        public string owner;
     }
+
+    // The file kinds the datastore browser returns; the client reads the kind's type name.
+    [XmlType(Namespace = "urn:vim25")] public partial class FolderFileInfo : FileInfo { }
+    [XmlType(Namespace = "urn:vim25")] [XmlInclude(typeof(TemplateConfigFileInfo))] public partial class VmConfigFileInfo : FileInfo { }
+    [XmlType(Namespace = "urn:vim25")] public partial class TemplateConfigFileInfo : VmConfigFileInfo { }
+    [XmlType(Namespace = "urn:vim25")] public partial class VmDiskFileInfo : FileInfo { }
+    [XmlType(Namespace = "urn:vim25")] public partial class VmLogFileInfo : FileInfo { }
+    [XmlType(Namespace = "urn:vim25")] public partial class VmNvramFileInfo : FileInfo { }
+    [XmlType(Namespace = "urn:vim25")] public partial class VmSnapshotFileInfo : FileInfo { }
+    [XmlType(Namespace = "urn:vim25")] public partial class IsoImageFileInfo : FileInfo { }
+    [XmlType(Namespace = "urn:vim25")] public partial class FloppyImageFileInfo : FileInfo { }
 
     [XmlType(Namespace = "urn:vim25")]
     public partial class FileQueryFlags

@@ -29,16 +29,8 @@ namespace MivaTo.Tests
         {
             Ui.Run(() =>
             {
-                VISDK.Disconnect();
-                using (var main = new FMain())
-                {
-                    using (Ui.Answer(Ui.Login(address)))
-                    {
-                        main.Show();
-                        Ui.Pump(() => Ui.Get<DataGridView>(main, "dataGridvInfo").Rows.Count > 0);
-                    }
+                using (var main = Ui.Start(address))
                     body(main);
-                }
             });
         }
 

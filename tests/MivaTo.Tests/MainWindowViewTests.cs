@@ -58,7 +58,7 @@ namespace MivaTo.Tests
             Keep(() =>
             {
                 MivaTo.Properties.Settings.Default.GetFileInfo = true;
-                using (var main = Start())
+                using (var main = Ui.Start(server.Address))
                 {
                     foreach (var tab in Tabs)
                     {
@@ -84,7 +84,7 @@ namespace MivaTo.Tests
         {
             Keep(() =>
             {
-                using (var main = Start())
+                using (var main = Ui.Start(server.Address))
                 {
                     var lastRefresh = Ui.Get<ToolStripStatusLabel>(main, "StatusLastRefresh");
                     string before = MarkStale(main, lastRefresh);
@@ -101,7 +101,7 @@ namespace MivaTo.Tests
             {
                 var unfiltered = Statics(typeof(FilterClass));
                 MivaTo.Properties.Settings.Default.FSaveFilter = false;
-                using (var main = Start())
+                using (var main = Ui.Start(server.Address))
                 {
                     using (Ui.Answer(form =>
                     {
@@ -127,7 +127,7 @@ namespace MivaTo.Tests
                 MivaTo.Properties.Settings.Default.Reload();
                 foreach (var field in unfiltered)
                     field.Key.SetValue(null, field.Value);
-                using (var main = Start())
+                using (var main = Ui.Start(server.Address))
                     AssertPoweredOnOnly(main, "dataGridvInfo", "vInfoVMName");
             });
         }
@@ -138,7 +138,7 @@ namespace MivaTo.Tests
             Keep(() =>
             {
                 MivaTo.Properties.Settings.Default.vInfoShowFolder = false;
-                using (var main = Start())
+                using (var main = Ui.Start(server.Address))
                 {
                     var grid = Ui.Get<DataGridView>(main, "dataGridvInfo");
                     Assert.All(Ui.Column(grid, "vInfoFolder"), Assert.Empty);
@@ -162,7 +162,7 @@ namespace MivaTo.Tests
             Keep(() =>
             {
                 MivaTo.Properties.Settings.Default.HCSnapshot = true;
-                using (var main = Start())
+                using (var main = Ui.Start(server.Address))
                 {
                     Ui.Call(main, "HealthCheckToolStripMenuItem_Click", main, EventArgs.Empty);
                     Assert.Equal("tabvHealth", Ui.Get<TabControl>(main, "TabPages").SelectedTab.Name);
@@ -190,7 +190,7 @@ namespace MivaTo.Tests
         {
             Keep(() =>
             {
-                using (var main = Start())
+                using (var main = Ui.Start(server.Address))
                 {
                     PreferencesClass.AutoRefresh = true;
                     PreferencesClass.AutoRefreshInterval = 1;
@@ -203,19 +203,6 @@ namespace MivaTo.Tests
                     AssertReloaded(main, lastRefresh, before);
                 }
             });
-        }
-
-        // Signs in through the login dialog and shows the main window with the loaded inventory.
-        FMain Start()
-        {
-            VISDK.Disconnect();
-            using (Ui.Answer(Ui.Login(server.Address)))
-            {
-                var main = new FMain();
-                main.Show();
-                Ui.Pump(() => Ui.Get<ToolStripStatusLabel>(main, "StatusServer").Text == server.Address);
-                return main;
-            }
         }
 
         // Runs the body on the UI thread and puts back the filter, preference and health values

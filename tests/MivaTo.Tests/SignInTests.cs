@@ -67,14 +67,9 @@ namespace MivaTo.Tests
         {
             Ui.Run(() =>
             {
-                VISDK.Disconnect();
-                using (Ui.Answer(Ui.Login(server.Address)))
-                using (var main = new FMain())
+                using (var main = Ui.Start(server.Address))
                 {
-                    main.Show();
-                    var grid = Ui.Get<DataGridView>(main, "dataGridvInfo");
-                    Ui.Pump(() => grid.Rows.Count > 0);
-                    var names = Ui.Column(grid, "vInfoVMName").ToList();
+                    var names = Ui.Column(Ui.Get<DataGridView>(main, "dataGridvInfo"), "vInfoVMName").ToList();
                     Assert.Contains("web01", names);
                     Assert.Contains("db01", names);
                     Assert.Equal(server.Address, Ui.Get<ToolStripStatusLabel>(main, "StatusServer").Text);

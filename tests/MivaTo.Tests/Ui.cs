@@ -107,6 +107,20 @@ namespace MivaTo.Tests
             };
         }
 
+        /// <summary>On the UI thread: signs in through the login dialog and shows the main window
+        /// with the loaded inventory.</summary>
+        public static FMain Start(string server)
+        {
+            VISDK.Disconnect();
+            using (Answer(Login(server)))
+            {
+                var main = new FMain();
+                main.Show();
+                Pump(() => Get<DataGridView>(main, "dataGridvInfo").Rows.Count > 0);
+                return main;
+            }
+        }
+
         /// <summary>Starts MivaTo.exe with the arguments and returns its exit code.</summary>
         public static int RunProgram(params string[] args)
         {
