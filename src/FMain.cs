@@ -16,9 +16,9 @@ namespace MivaTo
         public FMain()
         {
             log4net.Config.XmlConfigurator.Configure();
-            // Mono's web client resumes its reads on the caller's synchronization context; on the
-            // UI thread, blocked in a SOAP call (vHost, keep-alive, actions), that never runs. With
-            // no WinForms context the reads resume on the thread pool.
+            // Under Mono, SOAP calls made on the UI thread (sign-in, vHost, keep-alive, actions)
+            // sometimes never returned while a WinForms synchronization context was installed;
+            // without one they complete.
             WindowsFormsSynchronizationContext.AutoInstall = false;
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             InitializeComponent();
