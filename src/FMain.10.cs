@@ -253,7 +253,7 @@ namespace MivaTo {
             // && binds tighter than ||, so with no active filter every cluster is shown. Otherwise
             // both the datacenter and the cluster filter must pass.
             if (!FilterClass.ShowFilterIcon() ||
-                FilterClass.DisplayDataCenter(VISDK.GetDatacenterName(VISDK.GetHostInventoryProperty(index, "parent"))) &&
+                FilterClass.DisplayDataCenter(VISDK.GetDatacenterName(VISDK.GetClusterObjectID(index))) &&
                 FilterClass.DisplayCluster(clustername)) {
                dataGridvCluster.Rows.Add();
                if (logger.IsInfoEnabled) {

@@ -118,9 +118,6 @@ namespace MivaTo.Tests
                     AssertPoweredOnOnly(main, "dataGridvInfo", "vInfoVMName");
                     Ui.Call(main, "CPUToolStripMenuItem_Click", main, EventArgs.Empty);
                     AssertPoweredOnOnly(main, "dataGridvCPU", "vCPUVMName");
-                    // The cluster stays: its datacenter is DC01.
-                    Ui.Call(main, "vClusterStripMenuItem_Click", main, EventArgs.Empty);
-                    Assert.Contains("Cluster01", Ui.Column(Ui.Get<DataGridView>(main, "dataGridvCluster"), "vClusterName"));
                 }
 
                 // The next start: the criteria come back from the saved settings.
@@ -129,6 +126,33 @@ namespace MivaTo.Tests
                     field.Key.SetValue(null, field.Value);
                 using (var main = Ui.Start(server.Address))
                     AssertPoweredOnOnly(main, "dataGridvInfo", "vInfoVMName");
+            });
+        }
+
+        [Fact]
+        public void DatacenterFilterLeavesTheClustersOfThatDatacenterOnVCluster()
+        {
+            Keep(() =>
+            {
+                using (var main = Ui.Start(server.Address))
+                {
+                    // DC02 holds Cluster02 and no hosts; DC01 holds Cluster01 and both hosts.
+                    foreach (var datacenter in new[] { "DC02", "DC01" })
+                    {
+                        using (Ui.Answer(form =>
+                        {
+                            if (!(form is Filter))
+                                return false;
+                            Ui.Get<TextBox>(form, "textBoxDataCenter").Text = datacenter;
+                            Ui.Get<Button>(form, "buttonOK").PerformClick();
+                            return true;
+                        }))
+                            Ui.Call(main, "toolStripMenuFilter_Click", main, EventArgs.Empty);
+                        Ui.Call(main, "vClusterStripMenuItem_Click", main, EventArgs.Empty);
+                        Assert.Equal(new[] { datacenter.Replace("DC", "Cluster") },
+                                     Ui.Column(Ui.Get<DataGridView>(main, "dataGridvCluster"), "vClusterName"));
+                    }
+                }
             });
         }
 
