@@ -1,6 +1,7 @@
 // Stand-in vCenter server for MivaTo's tests and trials: the inventory file it serves (format agreed in
 // the inventory-format note: ServiceContent, accounts, managed objects with flat property paths,
-// datastore files, licence assignments, tag categories, tags and attachments), and the lookups on it.
+// datastore files, folder friendly names, licence assignments, tag categories, tags and attachments), and
+// the lookups on it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,6 +19,7 @@ namespace VCenterStub
         [XmlElement("account")] public Account[] account;
         [XmlElement("object")] public ObjectContent[] @object;
         [XmlElement("datastoreFile")] public DatastoreFile[] datastoreFile;
+        [XmlElement("datastoreFolder")] public DatastoreFolder[] datastoreFolder;
         [XmlElement("licenseAssignment")] public LicenseAssignmentManagerLicenseAssignment[] licenseAssignment;
         [XmlElement("tagCategory")] public TagCategory[] tagCategory;
         [XmlElement("tag")] public Tag[] tag;
@@ -31,6 +33,7 @@ namespace VCenterStub
         public Tag[] Tags { get { return tag ?? new Tag[0]; } }
         public TagAttachment[] TagAttachments { get { return tagAttachment ?? new TagAttachment[0]; } }
         public DatastoreFile[] DatastoreFiles { get { return datastoreFile ?? new DatastoreFile[0]; } }
+        public DatastoreFolder[] DatastoreFolders { get { return datastoreFolder ?? new DatastoreFolder[0]; } }
 
         public static Inventory Load(string file)
         {
@@ -189,6 +192,15 @@ namespace VCenterStub
         public long fileSize;
         public string owner;
         public DateTime modification;
+    }
+
+    // A folder's friendly name: a vSAN datastore names its top folders by object id.
+    [XmlType("InventoryDatastoreFolder", Namespace = "urn:vim25")]
+    public class DatastoreFolder
+    {
+        public string datastore;
+        public string folderPath;
+        public string friendlyName;
     }
 
     [XmlType("InventoryTagCategory", Namespace = "urn:vim25")]

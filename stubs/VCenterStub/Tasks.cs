@@ -169,7 +169,8 @@ namespace VCenterStub
                 foreach (string sub in folders.Where(x => Parent(x, root) == folder))
                 {
                     string name = sub.Substring(folder == root ? root.Length + 1 : folder.Length + 1);
-                    if (matches(name)) found.Add(new FolderFileInfo { path = name });
+                    if (matches(name)) found.Add(new FolderFileInfo { path = name, friendlyName = inv.DatastoreFolders
+                        .Where(d => d.datastore == ds.obj.Value && Normalize(d.folderPath) == sub).Select(d => d.friendlyName).FirstOrDefault() });
                 }
                 foreach (DatastoreFile f in files.Where(x => Normalize(x.folderPath) == folder && matches(x.path)))
                     found.Add(Describe(f, details));

@@ -126,6 +126,17 @@ namespace MivaTo.Tests
         }
 
         [Fact]
+        public void GetFriendlyNamesShowsTheVsanFolderByItsFriendlyName()
+        {
+            var folder = Ui.NewFolder();
+            Assert.Equal(0, Export("ExportvInfo2csv", folder, "-f", "ids"));
+            Assert.Equal(0, Export("ExportvInfo2csv", folder, "-f", "names", "-GetFriendlyNames"));
+            Assert.Equal("[vsanDatastore] 5a1b2c3d-0e1f-2a3b-4c5d-6e7f8a9b0c1d/tmpl-linux.vmtx",
+                         Cell(ReadCsv(Path.Combine(folder, "ids.csv")), "tmpl-linux", "Path"));
+            Assert.Equal("[vsanDatastore] tmpl-linux/tmpl-linux.vmtx", Cell(ReadCsv(Path.Combine(folder, "names.csv")), "tmpl-linux", "Path"));
+        }
+
+        [Fact]
         public void FailedSignInEndsWithExitCodeMinusOneAndWritesNothing()
         {
             var folder = Ui.NewFolder();
