@@ -238,7 +238,7 @@ namespace MivaTo
         Vim25Api.VMwareDVSConfigInfo vmdscInfo = null;
         Vim25Api.DVSSummary dscS = null;
 
-        // Rows are addressed by the switch index i.
+        // Rows are addressed by the index returned when each row is added.
         for (int i=0; i < VISDK.DistributedSwitchInventory.Count; i++)
         {
             // A switch whose config or summary cannot be read gets no row.
@@ -247,24 +247,24 @@ namespace MivaTo
             // A failure to read the VMware-specific info does not skip the switch.
             try { vmdscInfo = VISDK.GetdvVMwareSwitchInfo (i); } catch { }
      
-            this.dataGriddvSwitch.Rows.Add ();
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchName"].Value = dscS.name; if (logger.IsInfoEnabled) { logger.Info(m.Name + " Add Row for dvSwitch: " + dscS.name); } } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchName"].Value = null;  }
+            int r = this.dataGriddvSwitch.Rows.Add ();
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchName"].Value = dscS.name; if (logger.IsInfoEnabled) { logger.Info(m.Name + " Add Row for dvSwitch: " + dscS.name); } } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchName"].Value = null;  }
             // The datacenter is taken from the first host member. A switch with no members throws
             // here, and the cell is left empty.
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchDatacenter"].Value = VISDK.GetDatacenterName(dscS.hostMember[0].Value); } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchDatacenter"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchProductInfoName"].Value = dscS.productInfo.name; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchProductInfoName"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchProductInfoVendor"].Value = dscS.productInfo.vendor; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchProductInfoVendor"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchProductInfoVersion"].Value = dscS.productInfo.version; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchProductInfoVersion"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchDescription"].Value = dscS.description; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchDescription"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchContactInfoContact"].Value = dscS.contact.contact; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchContactInfoContact"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchContactInfoName"].Value = dscS.contact.name; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchContactInfoName"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchDatacenter"].Value = VISDK.GetDatacenterName(dscS.hostMember[0].Value); } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchDatacenter"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchProductInfoName"].Value = dscS.productInfo.name; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchProductInfoName"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchProductInfoVendor"].Value = dscS.productInfo.vendor; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchProductInfoVendor"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchProductInfoVersion"].Value = dscS.productInfo.version; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchProductInfoVersion"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchDescription"].Value = dscS.description; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchDescription"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchContactInfoContact"].Value = dscS.contact.contact; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchContactInfoContact"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchContactInfoName"].Value = dscS.contact.name; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchContactInfoName"].Value = null; }
 
             // Host names are joined with ", ". Because the list starts as null there is no leading
             // separator, for example "esx1, esx2". An empty member array leaves the cell null.
             try {
                // The cell is cleared first so that a throw part way through leaves it null instead
                // of half-filled.
-               this.dataGriddvSwitch.Rows[i].Cells["dvSwitchHostMembers"].Value = null;
+               this.dataGriddvSwitch.Rows[r].Cells["dvSwitchHostMembers"].Value = null;
                Vim25Api.ManagedObjectReference[] x = dscS.hostMember;
                string hostMembers = null;
 
@@ -273,32 +273,32 @@ namespace MivaTo
                   if (hostMembers != null) { hostMembers += ", "; }
                   hostMembers += VISDK.GetHostName(x1.Value);
                }
-               this.dataGriddvSwitch.Rows[i].Cells["dvSwitchHostMembers"].Value = hostMembers;
+               this.dataGriddvSwitch.Rows[r].Cells["dvSwitchHostMembers"].Value = hostMembers;
             }
             catch {}
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchNumPorts"].Value = dscS.numPorts; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchNumPorts"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchNumPorts"].Value = dscS.numPorts; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchNumPorts"].Value = null; }
             // The VM count is the length of the vm array, and a null array leaves the cell empty.
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchNumVms"].Value = dscS.vm.Length; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchNumVms"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchNumVms"].Value = dscS.vm.Length; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchNumVms"].Value = null; }
             // The creation time is shown in local time as yyyy/MM/dd HH:mm:ss.
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchCreateTime"].Value = dsCI.createTime.ToLocalTime().ToString("yyyy/MM/dd HH:mm:ss"); } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchCreateTime"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchCreateTime"].Value = dsCI.createTime.ToLocalTime().ToString("yyyy/MM/dd HH:mm:ss"); } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchCreateTime"].Value = null; }
 
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchInTrafficEnabled"].Value = dsCI.defaultPortConfig.inShapingPolicy.enabled.value; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchInTrafficEnabled"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchInTrafficEnabled"].Value = dsCI.defaultPortConfig.inShapingPolicy.enabled.value; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchInTrafficEnabled"].Value = null; }
             // The bandwidth values are divided by 1000 and the burst size by 1024, and
             // whole-number division drops the remainder. For example, 100000000 becomes 100000,
             // 104857600 becomes 102400, and 1500 becomes 1.
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchInTrafficAvg"].Value = dsCI.defaultPortConfig.inShapingPolicy.averageBandwidth.value / 1000; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchInTrafficAvg"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchInTrafficPeak"].Value = dsCI.defaultPortConfig.inShapingPolicy.peakBandwidth.value / 1000; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchInTrafficPeak"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchInTrafficBurst"].Value = dsCI.defaultPortConfig.inShapingPolicy.burstSize.value / 1024; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchInTrafficBurst"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchInTrafficAvg"].Value = dsCI.defaultPortConfig.inShapingPolicy.averageBandwidth.value / 1000; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchInTrafficAvg"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchInTrafficPeak"].Value = dsCI.defaultPortConfig.inShapingPolicy.peakBandwidth.value / 1000; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchInTrafficPeak"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchInTrafficBurst"].Value = dsCI.defaultPortConfig.inShapingPolicy.burstSize.value / 1024; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchInTrafficBurst"].Value = null; }
 
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchOutTrafficEnabled"].Value = dsCI.defaultPortConfig.outShapingPolicy.enabled.value; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchOutTrafficEnabled"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchOutTrafficAvg"].Value = dsCI.defaultPortConfig.outShapingPolicy.averageBandwidth.value / 1000; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchOutTrafficAvg"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchOutTrafficPeak"].Value = dsCI.defaultPortConfig.outShapingPolicy.peakBandwidth.value / 1000; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchOutTrafficPeak"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchOutTrafficBurst"].Value = dsCI.defaultPortConfig.outShapingPolicy.burstSize.value / 1024; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchOutTrafficBurst"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchOutTrafficEnabled"].Value = dsCI.defaultPortConfig.outShapingPolicy.enabled.value; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchOutTrafficEnabled"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchOutTrafficAvg"].Value = dsCI.defaultPortConfig.outShapingPolicy.averageBandwidth.value / 1000; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchOutTrafficAvg"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchOutTrafficPeak"].Value = dsCI.defaultPortConfig.outShapingPolicy.peakBandwidth.value / 1000; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchOutTrafficPeak"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchOutTrafficBurst"].Value = dsCI.defaultPortConfig.outShapingPolicy.burstSize.value / 1024; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchOutTrafficBurst"].Value = null; }
 
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchMaxPorts"].Value = dsCI.maxPorts; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchMaxPorts"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchCDPProtocol"].Value = vmdscInfo.linkDiscoveryProtocolConfig.protocol; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchCDPProtocol"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchCDPOperation"].Value = vmdscInfo.linkDiscoveryProtocolConfig.operation; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchCDPOperation"].Value = null; }
-            try { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchMaxMtu"].Value = vmdscInfo.maxMtu; } catch { this.dataGriddvSwitch.Rows[i].Cells["dvSwitchMaxMtu"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchMaxPorts"].Value = dsCI.maxPorts; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchMaxPorts"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchCDPProtocol"].Value = vmdscInfo.linkDiscoveryProtocolConfig.protocol; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchCDPProtocol"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchCDPOperation"].Value = vmdscInfo.linkDiscoveryProtocolConfig.operation; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchCDPOperation"].Value = null; }
+            try { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchMaxMtu"].Value = vmdscInfo.maxMtu; } catch { this.dataGriddvSwitch.Rows[r].Cells["dvSwitchMaxMtu"].Value = null; }
 
             // lacpGroupConfig
             String   name = "";
@@ -327,9 +327,9 @@ namespace MivaTo
             }
             catch {}
 
-            this.dataGriddvSwitch.Rows[i].Cells["dvSwitchLacpName"].Value = name;
-            this.dataGriddvSwitch.Rows[i].Cells["dvSwitchLacpMode"].Value = mode;
-            this.dataGriddvSwitch.Rows[i].Cells["dvSwitchLacpLoadBalance"].Value = loadbalanceAlgortihm;
+            this.dataGriddvSwitch.Rows[r].Cells["dvSwitchLacpName"].Value = name;
+            this.dataGriddvSwitch.Rows[r].Cells["dvSwitchLacpMode"].Value = mode;
+            this.dataGriddvSwitch.Rows[r].Cells["dvSwitchLacpLoadBalance"].Value = loadbalanceAlgortihm;
 
 
 
@@ -346,7 +346,7 @@ namespace MivaTo
                     {
                         // The cell is found by the field key that was used as the column name
                         // above. A value whose field has no column throws here and is only logged.
-                        this.dataGriddvSwitch.Rows[i].Cells["CustomField" + cfsv.key.ToString()].Value = cfsv.value;
+                        this.dataGriddvSwitch.Rows[r].Cells["CustomField" + cfsv.key.ToString()].Value = cfsv.value;
                     }
                     catch (Exception exc)
                     {
@@ -362,7 +362,7 @@ namespace MivaTo
                 try
                 {
                     // The object ID cell is filled only when tags are included.
-                    this.dataGriddvSwitch.Rows[i].Cells["dvSwitchObjectID"].Value = VISDK.GetdvSwitchObjectID(i);
+                    this.dataGriddvSwitch.Rows[r].Cells["dvSwitchObjectID"].Value = VISDK.GetdvSwitchObjectID(i);
                     List<Hashtable> TagColumNames = VISDK.GetTagColumnNames(ref VISDK.cisAssociatedTag, "VmwareDistributedVirtualSwitch");
                     String dvSwitchObjectID = VISDK.GetdvSwitchObjectID(i);
 
@@ -371,7 +371,7 @@ namespace MivaTo
                         // Each tag column gets the tag names for this switch, looked up by the
                         // column's tag name and the switch's object ID.
                         String possibleTagNames = VISDK.GetTagColumnValues(ref VISDK.cisAssociatedTag, "VmwareDistributedVirtualSwitch", hs["Name"].ToString(), dvSwitchObjectID);
-                        this.dataGriddvSwitch.Rows[i].Cells["dvSwitch_tags_" + hs["Name"].ToString()].Value = possibleTagNames;
+                        this.dataGriddvSwitch.Rows[r].Cells["dvSwitch_tags_" + hs["Name"].ToString()].Value = possibleTagNames;
                     }
                 }
                 catch (Exception exc)
@@ -380,8 +380,8 @@ namespace MivaTo
                 }
             }
 
-            this.dataGriddvSwitch.Rows[i].Cells["dvSwitchInstanceUUID"].Value = InstanceUUID;
-            this.dataGriddvSwitch.Rows[i].Cells["dvSwitchVISDKServer"].Value = VISDK.Server;
+            this.dataGriddvSwitch.Rows[r].Cells["dvSwitchInstanceUUID"].Value = InstanceUUID;
+            this.dataGriddvSwitch.Rows[r].Cells["dvSwitchVISDKServer"].Value = VISDK.Server;
         }
 
         dataGriddvSwitch.AutoResizeColumns();
