@@ -264,7 +264,7 @@ namespace MivaTo
                                 string guestDiskPath = null;
                                 // get GuestDiskInfo
                                 GuestDiskInfo[] arrayGuestDiskInfo = VISDK.GetGuestDiskInfo(i);
-                                foreach (GuestDiskInfo guestDiskInfo in arrayGuestDiskInfo)
+                                foreach (GuestDiskInfo guestDiskInfo in arrayGuestDiskInfo ?? new GuestDiskInfo[0])
                                 {
                                     try
                                     {
@@ -364,8 +364,10 @@ namespace MivaTo
                         } // vSDK Virtual Disk
                     } // For VirtualDevice
                 }
-                catch
+                catch (System.Exception e)
                 {
+                    logger.Error(thisMethod.Name + " Handled Exception: during adding disk row " + e.Message);
+                    rowCounter = dataGridvDisk.Rows.Count;
                 }
             }
 
