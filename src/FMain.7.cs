@@ -134,9 +134,9 @@ namespace MivaTo
                     Vim25Api.GuestNicInfo[] nicinfo = VISDK.GetGuestNicInfo(vmrow);
                     Vim25Api.VirtualDevice[] vDevices = VISDK.GetDeviceInfo(vmrow);
                     // This catch covers the whole device loop for one VM. If an error happens
-                    // after Rows.Add but before rowNo++, the added row stays with partial data,
-                    // rowNo falls behind the real row count, and later VMs write into the wrong
-                    // rows.
+                    // after Rows.Add but before rowNo++, the error is logged and the added row keeps
+                    // what was filled in; rowNo moves on to the next new row, so later VMs still
+                    // write into the right rows.
                     try
                     {
                         if (vDevices != null)
@@ -359,7 +359,11 @@ namespace MivaTo
                             }
                         }
                     }
-                    catch { };
+                    catch (Exception ex)
+                    {
+                        if (logger.IsInfoEnabled) { logger.Info(m.Name + " Handled Exception: during adding network row " + ex.Message); };
+                        rowNo = this.dataGridvNetwork.Rows.Count;
+                    };
                 }
             }
             this.dataGridvNetwork.AutoResizeColumns();
@@ -662,11 +666,17 @@ namespace MivaTo
                             }
                             catch (Exception ex)
                             {
-                                // Only the restricted-version fault is reported. Any other failure
-                                // is ignored without a message or a log entry.
+                                // The restricted-version fault gets its own message. Any other
+                                // failure is logged and shown with its message.
+                                deviceConfigSpec[0].device.connectable.connected = true;
                                 if (ex.Message == "fault.RestrictedVersion.summary")
                                 {
                                     MessageBox.Show("VMware does not allow any type of remote management to manage the free version of ESXi.", "MivaTo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                }
+                                else
+                                {
+                                    if (logger.IsInfoEnabled) { logger.Info(m.Name + " ReconfigVM_Task failed: " + ex.Message); }
+                                    MessageBox.Show("ReconfigVM_Task failed: " + ex.Message, "MivaTo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
                         }
