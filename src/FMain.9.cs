@@ -339,6 +339,11 @@ namespace MivaTo
                     {
                         if (ex.Message == "fault.RestrictedVersion.summary")
                             MessageBox.Show("VMware does not allow any type of remote management to manage the free version of ESXi.", "MivaTo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        else
+                        {
+                            logger.Error(currentMethodName.Name + " Tools upgrade failed for " + vmName + ": " + ex.Message);
+                            MessageBox.Show("Tools Upgrade failed for " + vmName + ": " + ex.Message, "MivaTo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
 
                     }
                 }
