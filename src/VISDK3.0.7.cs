@@ -663,7 +663,7 @@ namespace MivaTo
             }
 
             if (logger.IsDebugEnabled) logger.Debug(m.Name + " Exit Snapshots[0].childSnapshotList");
-            return Snapshots[0].childSnapshotList;
+            return (Snapshots == null || Snapshots.Length == 0) ? null : Snapshots[0].childSnapshotList;
             
         }
         /// <summary>
