@@ -367,10 +367,15 @@ namespace MivaTo
                      catch (Exception ee)
                      {
                         // The free-ESXi restriction is recognised only by this exact fault message
-                        // text. Other failures show no message.
+                        // text. Any other failure is logged and shown with its message.
                         if (ee.Message == "fault.RestrictedVersion.summary")
                         {
                            MessageBox.Show("VMware does not allow any type of remote management to manage the free version of ESXi.", "MivaTo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        }
+                        else
+                        {
+                           if (logger.IsInfoEnabled) { logger.Info(m.Name + " ReconfigVM_Task failed: " + ee.Message); }
+                           MessageBox.Show("ReconfigVM_Task failed: " + ee.Message, "MivaTo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                      }
                   }
