@@ -73,6 +73,9 @@ namespace MivaTo.Tests
             var vInfo = ReadCsv(Path.Combine(folder, "MivaTo_tabvInfo.csv"));
             Assert.Equal("VM", vInfo[0][0]);
             Assert.Equal(VMs.OrderBy(n => n), vInfo.Skip(1).Select(r => r[0]).OrderBy(n => n));
+            // old01 has no guest disk info, as a VM without tools: its disk still has a row of its own.
+            var vDisk = ReadCsv(Path.Combine(folder, "MivaTo_tabvDisk.csv"));
+            Assert.Equal(VMs.OrderBy(n => n), vDisk.Skip(1).Select(r => r[0]).Distinct().OrderBy(n => n));
         }
 
         [Fact]
