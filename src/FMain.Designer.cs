@@ -1,669 +1,784 @@
-using System;
-using System.ComponentModel;
-using System.Windows.Forms;
-using System.Reflection;
-using System.Threading;
 using ClosedXML.Excel;
-using Vim25Api;
 using log4net;
+using log4net.Layout;
 using Newtonsoft.Json;
-using System.Collections;
-using System.Net.NetworkInformation;
+using Newtonsoft.Json.Linq;
+using System.ComponentModel;
+using System.Net.Security;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using System.Windows.Forms;
 using VMware.Binding.WsTrust;
-using static MivaTo.VISDK;
 
 namespace MivaTo
 {
-    public partial class FMain
+    public partial class FMain : Form
     {
-		private void TabPagevLicense()
-		{
-			MethodBase Method = System.Reflection.MethodInfo.GetCurrentMethod();
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Started"); }
-
-			if (TabPagevLicense_Refresh_data == false)
-			{
-				//skip refresh tab page
-				StatusGridCounter.Text = dataGridvLicense.RowCount + " rows";
-
-				if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Exit"); }
-				return;
-			}
-
-			TabPagevLicense_Refresh_data = false;
-			Application.DoEvents();
-			this.Cursor = Cursors.WaitCursor;
-			dataGridvLicense.Rows.Clear();
-
-			int rowCounter = 0;
-			StatusFilter.Visible = false;
-
-			//display license information of VIAPI
-			LicenseManagerLicenseInfo[] vinfo = null;
-			try { vinfo = VISDK.GetLicenseInfo(); }
-			catch
-            {
-				if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Handeled Exception GetLicenseInfo()"); }
-			}
-
-			if (vinfo != null)
-			{
-				LicenseManagerLicenseInfo info;
-				for (int i = 0; i < vinfo.Length; i++)
-				{
-					info = vinfo[i];
-
-                    //do not pring "Product Evaluation" line
-                    if (info.name != "Product Evaluation")
-                    {
-                        //Count rows
-					    dataGridvLicense.Rows.Add();
-
-                        //add the values to the cells
-                        dataGridvLicense.Rows[rowCounter].Cells["vLicenseName"].Value = info.name;
-                        dataGridvLicense.Rows[rowCounter].Cells["vLicenseKey"].Value = info.licenseKey;
-                        if (info.total == 0) { dataGridvLicense.Rows[rowCounter].Cells["vLicenseTotal"].Value = "Unlimited"; } else { dataGridvLicense.Rows[rowCounter].Cells["vLicenseTotal"].Value = info.total; }
-                        dataGridvLicense.Rows[rowCounter].Cells["vLicenseUsed"].Value = info.used;
-                        dataGridvLicense.Rows[rowCounter].Cells["vLicenseCostUnit"].Value = info.costUnit;
-
-                        string labels = null;
-                        try
-                        {
-                            for (int ii = 0; ii < info.labels.Length; ii++)
-                            {
-                                if (labels != null) { labels = labels + ", "; }
-                                labels = labels + info.labels[ii].value.ToString();
-                            }
-                        }
-                        catch { }
-                        dataGridvLicense.Rows[rowCounter].Cells["vLicenseLabels"].Value = labels;
-
-                        DateTime expirationDate = new DateTime(1970, 1, 1, 0, 0, 0);
-                        DateTime UTCNeverDate = new DateTime(1970, 1, 1, 0, 0, 0);
-                        string features = null;
-                        if (info.properties != null)
-                        {
-                            for (Int32 y = 0; y < info.properties.Length; y++)
-                            {
-                                //features
-                                if (info.properties[y].key == "feature")
-                                {
-                                    try
-                                    {
-                                        if (features != null) { features = features + ", "; }
-                                        KeyValue myitem = (KeyValue)info.properties[y].value;
-                                        features = features + myitem.value.ToString();
-                                    }
-                                    catch
-                                    {
-                                        if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Handeled Exception in features"); }
-                                    }
-                                }
-
-                                //ExpirationHours NOT USED
-                                if (info.properties[y].key == "expirationHours")
-                                {
-                                    string vExpirationHours = info.properties[y].value.ToString();
-                                    try { int ExpirationHours = (int.Parse(vExpirationHours)); }
-                                    catch
-                                    {
-                                        if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Handeled Exception parse ExpirationHours"); }
-                                    }
-                                }//end //ExpirationHours NOT USED
-
-                                //ExpirationMinutes NOT USED
-                                if (info.properties[y].key == "expirationMinutes")
-                                {
-                                    string vExpirationMinutes = info.properties[y].value.ToString();
-                                    try { int ExpirationMinutes = (int.Parse(vExpirationMinutes)); }
-                                    catch
-                                    {
-                                        if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Handeled Exception parse ExpirationMinutes"); }
-                                    }
-                                }//end //ExpirationMinutes NOT USED
-
-                                //ExpirationDate
-                                if (info.properties[y].key == "expirationDate")
-                                {
-                                    string vExpirationDate = info.properties[y].value.ToString();
-                                    try { expirationDate = (DateTime.Parse(vExpirationDate)); }
-                                    catch
-                                    {
-                                        if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Handeled Exception parse ExpirationDate"); }
-                                    }
-                                }
-                            }
-                        }
-
-                        //ExpirationDate
-                        if (expirationDate == UTCNeverDate) { dataGridvLicense.Rows[rowCounter].Cells["vLicenseExpirationDate"].Value = "Never"; }
-                        if (expirationDate != UTCNeverDate && expirationDate < DateTime.Now) { dataGridvLicense.Rows[rowCounter].Cells["vLicenseExpirationDate"].Value = "Expired"; }
-                        if (expirationDate != UTCNeverDate && expirationDate >= DateTime.Now) { dataGridvLicense.Rows[rowCounter].Cells["vLicenseExpirationDate"].Value = expirationDate.ToLocalTime().ToString("yyyy/MM/dd HH:mm:ss"); }
-
-                        dataGridvLicense.Rows[rowCounter].Cells["vLicenseFeatures"].Value = features;
-
-                        dataGridvLicense.Rows[rowCounter].Cells["vLicenseInstanceUUID"].Value = InstanceUUID;
-                        dataGridvLicense.Rows[rowCounter].Cells["vLicenseVISDKServer"].Value = VISDK.Server;
-
-                        //increment rowcounter
-                        rowCounter++;
-
-                    }//end do not print "Product Evaluation" line
-
-                }
-				//end of loop
-			}
-
-			//sort the rows by first column and description
-			dataGridvLicense.AutoResizeColumns();
-			string sortcolumn = "vLicenseName";
-			if (dataGridvLicense.SortedColumn != null) { sortcolumn = dataGridvLicense.SortedColumn.Name; }
-			dataGridvLicense.Sort(dataGridvLicense.Columns[sortcolumn], System.ComponentModel.ListSortDirection.Ascending);
-
-			// statusbar item counter
-			StatusGridCounter.Text = rowCounter + " rows";
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Number of rows: " + rowCounter); }
-
-			this.Cursor = Cursors.Default;
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Exit"); }
-		}
-
-
-		private void TabPagevFileInfo()
-		{
-			MethodBase Method = System.Reflection.MethodInfo.GetCurrentMethod();
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Started"); }
-
-			if (TabPagevFileInfo_Refresh_data == false)
-			{
-				//skip refresh tab page
-				StatusGridCounter.Text = dataGridvFileInfo.RowCount + " rows";
-
-				if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Exit"); }
-				return;
-			}
-
-			TabPagevFileInfo_Refresh_data = false;
-			
-            //Do not refresh tab page if tab Page is already populated
-			if (dataGridvFileInfo.Rows.Count > 1)
-			{
-                this.Cursor = Cursors.Default;
-                return;
-			}
-
-
-			Application.DoEvents();
-			this.Cursor = Cursors.WaitCursor;
-			
-			if (PreferencesClass.GetFileInfo == true && FileInfoThread.ThreadState != ThreadState.Stopped)
-			{
-				FWait PleaseWait = new FWait();
-				PleaseWait.Show();
-				Application.DoEvents();
-				PleaseWait.Text = "MivaTo: Wait for GetFileInfo thread his this can take a very long time! ";
-				PleaseWait.Refresh();
-				while (FileInfoThread.ThreadState != ThreadState.Stopped)
-				{
-					//reset PleaseWalt
-					if (PleaseWait.Text.Length > 150) { PleaseWait.Text = "MivaTo: Wait for GetFileInfo thread his this can take a very long time! "; }
-					PleaseWait.Text = PleaseWait.Text + ".";
-					PleaseWait.Refresh();
-					Application.DoEvents();
-					Thread.Sleep(1000);
-				}
-				//End Please Wait
-				PleaseWait.Close();
-			}
-
-			//Close PleaseWait to be sure
-			PleaseWait.Close();
-			Application.DoEvents();
-
-			this.Cursor = Cursors.WaitCursor;
-
-			dataGridvFileInfo.Rows.Clear();
-
-			int rowCounter = 0;
-			StatusFilter.Visible = FilterClass.ShowFilterIcon();
-
-			if (PreferencesClass.GetFileInfo == false && dataGridvFileInfo.Rows.Count == 0)
-			{
-				dataGridvFileInfo.Rows.Add();
-				dataGridvFileInfo.Rows[rowCounter].Cells["vFileInfoFriendlyPath"].Value = "This tab page is empty when GetFileInfo option is not set in preferences or when using the CLI the switch -GetFileInfo is not passed. ";
-			}
-
-			ArrayList browserresult = null;
-			try { browserresult = VISDK.GetBrowserAllFiles(); }
-			catch { if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Handeled Exception GetBrowserAllFiles"); } }
-
-
-			if (browserresult != null)
-			{
-				VISDK._VMFileObject fileresult;
-				
-				foreach (VISDK._VMFileObject _fileList in browserresult)
-				{
-					try
-					{
-						fileresult = _fileList;
-
-						//Count rows
-						dataGridvFileInfo.Rows.Add();
-
-						//add the values to the cells
-						dataGridvFileInfo.Rows[rowCounter].Cells["vFileInfoFriendlyPath"].Value = fileresult.friendlyPathName;
-						dataGridvFileInfo.Rows[rowCounter].Cells["vFileInfoFileName"].Value = fileresult.fileName;
-						dataGridvFileInfo.Rows[rowCounter].Cells["vFileInfoFileType"].Value = fileresult.fileType;
-						dataGridvFileInfo.Rows[rowCounter].Cells["vFileInfoFileSize"].Value = fileresult.fileSize;
-						dataGridvFileInfo.Rows[rowCounter].Cells["vFileInfoPath"].Value = fileresult.pathName;
-						dataGridvFileInfo.Rows[rowCounter].Cells["vFileInfoSDKServer"].Value = VISDK.Server;
-						dataGridvFileInfo.Rows[rowCounter].Cells["vFileInfoSDKUUID"].Value = InstanceUUID;
-						dataGridvFileInfo.Rows[rowCounter].Cells["vFileInfoSortColumn"].Value = fileresult.friendlyPathName + fileresult.fileName;
-
-						//increment rowcounter
-						rowCounter++;
-					}
-					catch { if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Handeled Exception vFileInfo rows add"); } }
-				}
-				//end loop dataobject Vfileinfo
-			}
-
-
-			//sort the rows by first column and description
-			dataGridvFileInfo.AutoResizeColumns();
-			string sortcolumn = "vFileInfoSortColumn";
-			if (dataGridvFileInfo.SortedColumn != null) { sortcolumn = dataGridvFileInfo.SortedColumn.Name; }
-			dataGridvFileInfo.Sort(dataGridvFileInfo.Columns[sortcolumn], System.ComponentModel.ListSortDirection.Ascending);
-
-
-			// statusbar item counter
-			StatusGridCounter.Text = rowCounter + " rows";
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Number of rows: " + rowCounter); }
-
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Exit"); }
-			this.Cursor = Cursors.Default;
-		}
-
-		private void FMain_FormClosing(object sender, FormClosingEventArgs e)
-		{
-			MethodBase Method = System.Reflection.MethodInfo.GetCurrentMethod();
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Started"); }
-
-			VISDK.Disconnect();
-
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Exit"); }
-		}
-
-		private static void QuerySDKInventory()
-		{
-			MethodBase Method = System.Reflection.MethodInfo.GetCurrentMethod();
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Started"); }
-
-			TabPagevInfo_Refresh_data      = true;
-			TabPagevCPU_Refresh_data       = true;
-			TabPagevMemory_Refresh_data    = true;
-			TabPagevDisk_Refresh_data      = true;
-			TabPagevPartition_Refresh_data = true;
-			TabPagevNetwork_Refresh_data   = true;
-			TabPagevCD_Refresh_data        = true;
-			TabPagevUSB_Refresh_data       = true;
-			TabPagevSnapshot_Refresh_data  = true;
-			TabPagevTools_Refresh_data     = true;
-			TabPagevRP_Refresh_data        = true;
-			TabPagevSource_Refresh_data    = true;
-			TabPagevCluster_Refresh_data   = true;
-			TabPagevHost_Refresh_data      = true;
-			TabPagevHBA_Refresh_data       = true;
-			TabPagevNIC_Refresh_data       = true;
-			TabPagevSwitch_Refresh_data    = true;
-			TabPagevPort_Refresh_data      = true;
-			TabPagedvSwitch_Refresh_data   = true;
-			TabPagedvPort_Refresh_data     = true;
-			TabPagevSC_VMK_Refresh_data    = true;
-			TabPagevDatastore_Refresh_data = true;
-			TabPagevLicense_Refresh_data   = true;
-			TabPagevFileInfo_Refresh_data  = true;
-			TabPagevMultiPath_Refresh_data  = true;
-
-			VISDK.PropertySpecPathSet_clear();
-			VISDK.PropertySpecPathSet_add("summary.config.name");
-			VISDK.PropertySpecPathSet_add("summary.vm");
-			VISDK.PropertySpecPathSet_add("summary.runtime.powerState");
-			VISDK.PropertySpecPathSet_add("summary.runtime.bootTime");
-			VISDK.PropertySpecPathSet_add("summary.runtime.connectionState");
-			VISDK.PropertySpecPathSet_add("summary.runtime.suspendTime");
-			VISDK.PropertySpecPathSet_add("summary.config.template");
-			VISDK.PropertySpecPathSet_add("summary.config.numCpu");
-			VISDK.PropertySpecPathSet_add("summary.config.memorySizeMB");
-			VISDK.PropertySpecPathSet_add("summary.config.numEthernetCards");
-			VISDK.PropertySpecPathSet_add("summary.config.numVirtualDisks");
-			VISDK.PropertySpecPathSet_add("summary.config.vmPathName");
-			VISDK.PropertySpecPathSet_add("summary.config.annotation");
-			VISDK.PropertySpecPathSet_add("summary.runtime.host");
-			VISDK.PropertySpecPathSet_add("summary.config.guestFullName");
-			VISDK.PropertySpecPathSet_add("summary.runtime.maxCpuUsage");
-			VISDK.PropertySpecPathSet_add("summary.quickStats.overallCpuUsage");
-			VISDK.PropertySpecPathSet_add("resourceConfig.cpuAllocation.shares");
-			VISDK.PropertySpecPathSet_add("resourceConfig.cpuAllocation.reservation");
-			VISDK.PropertySpecPathSet_add("resourceConfig.cpuAllocation.limit");
-			VISDK.PropertySpecPathSet_add("summary.quickStats.guestMemoryUsage");
-			VISDK.PropertySpecPathSet_add("summary.quickStats.hostMemoryUsage");
-			VISDK.PropertySpecPathSet_add("summary.runtime.maxMemoryUsage");
-			VISDK.PropertySpecPathSet_add("summary.runtime.memoryOverhead");
-			VISDK.PropertySpecPathSet_add("summary.runtime.suspendTime");
-			VISDK.PropertySpecPathSet_add("resourceConfig.memoryAllocation.shares");
-			VISDK.PropertySpecPathSet_add("resourceConfig.memoryAllocation.reservation");
-			VISDK.PropertySpecPathSet_add("resourceConfig.memoryAllocation.limit");
-			VISDK.PropertySpecPathSet_add("guest.disk");
-			VISDK.PropertySpecPathSet_add("snapshot.rootSnapshotList");
-			VISDK.PropertySpecPathSet_add("guest.net");
-			VISDK.PropertySpecPathSet_add("guest.ipAddress");
-			VISDK.PropertySpecPathSet_add("config.files");
-			VISDK.PropertySpecPathSet_add("config.hardware");
-			VISDK.PropertySpecPathSet_add("config.version");
-			VISDK.PropertySpecPathSet_add("config.uuid");
-			VISDK.PropertySpecPathSet_add("config.instanceUuid");
-			VISDK.PropertySpecPathSet_add("config.extraConfig");
-			VISDK.PropertySpecPathSet_add("config.changeVersion");
-			VISDK.PropertySpecPathSet_add("configStatus");
-			VISDK.PropertySpecPathSet_add("guest.hostName");
-			VISDK.PropertySpecPathSet_add("guest.toolsStatus");
-			VISDK.PropertySpecPathSet_add("guest.toolsVersion");
-			VISDK.PropertySpecPathSet_add("guest.guestFullName");
-			VISDK.PropertySpecPathSet_add("guest.guestState");
-			VISDK.PropertySpecPathSet_add("disabledMethod");
-			VISDK.PropertySpecPathSet_add("customValue");
-			VISDK.PropertySpecPathSet_add("parent");
-			VISDK.PropertySpecPathSet_add("resourcePool");
-
-			if (VISDK.APIVersion >= 250)
-			{
-				VISDK.PropertySpecPathSet_add("config.tools.syncTimeWithHost");
-				VISDK.PropertySpecPathSet_add("config.tools.toolsUpgradePolicy");
-				VISDK.PropertySpecPathSet_add("config.bootOptions");
-
-			}
-
-			if (VISDK.APIVersion >= 400)
-			{
-				VISDK.PropertySpecPathSet_add("layoutEx.file");
-				VISDK.PropertySpecPathSet_add("layoutEx.snapshot");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.guestHeartbeatStatus");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.balloonedMemory");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.consumedOverheadMemory");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.privateMemory");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.sharedMemory");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.swappedMemory");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.staticMemoryEntitlement");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.distributedMemoryEntitlement");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.staticCpuEntitlement");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.distributedCpuEntitlement");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.ftLatencyStatus");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.ftLogBandwidth");
-				VISDK.PropertySpecPathSet_add("summary.quickStats.ftSecondaryLatency");
-				VISDK.PropertySpecPathSet_add("summary.storage.committed");
-				VISDK.PropertySpecPathSet_add("summary.storage.uncommitted");
-				VISDK.PropertySpecPathSet_add("summary.storage.unshared");
-				VISDK.PropertySpecPathSet_add("summary.config.installBootRequired");
-				VISDK.PropertySpecPathSet_add("summary.runtime.faultToleranceState");
-				VISDK.PropertySpecPathSet_add("guest.toolsVersionStatus");
-				VISDK.PropertySpecPathSet_add("storage");
-				VISDK.PropertySpecPathSet_add("config.cpuHotAddEnabled");
-				VISDK.PropertySpecPathSet_add("config.cpuHotRemoveEnabled");
-				VISDK.PropertySpecPathSet_add("config.memoryHotAddEnabled");
-				VISDK.PropertySpecPathSet_add("config.ftInfo");
-
-			}
-
-			if (VISDK.APIVersion >= 410)
-			{
-				VISDK.PropertySpecPathSet_add("parentVApp");
-				VISDK.PropertySpecPathSet_add("guest.appHeartbeatStatus");
-				VISDK.PropertySpecPathSet_add("runtime.minRequiredEVCModeKey");
-			}
-
-			if (VISDK.APIVersion >= 500)
-			{
-				VISDK.PropertySpecPathSet_add("runtime.consolidationNeeded");
-				VISDK.PropertySpecPathSet_add("summary.runtime.dasVmProtection");
-				VISDK.PropertySpecPathSet_add("config.firmware");
-				VISDK.PropertySpecPathSet_add("guest.guestOperationsReady");
-				VISDK.PropertySpecPathSet_add("guest.interactiveGuestOperationsReady");
-				VISDK.PropertySpecPathSet_add("config.memoryReservationLockedToMax");
-				VISDK.PropertySpecPathSet_add("config.managedBy");
-			}
-
-			if (VISDK.APIVersion >= 510)
-			{
-				VISDK.PropertySpecPathSet_add("config.scheduledHardwareUpgradeInfo");
-				VISDK.PropertySpecPathSet_add("config.latencySensitivity");
-			}
-
-			if (VISDK.APIVersion >= 550)
-			{
-				VISDK.PropertySpecPathSet_add("guest.appState");
-			}
-
-			if (VISDK.APIVersion >= 600)
-			{
-				VISDK.PropertySpecPathSet_add("guest.guestKernelCrashed");
-				VISDK.PropertySpecPathSet_add("guest.guestStateChangeSupported");
-			}
-
-			if (VISDK.APIVersion >= 670)
-			{
-				VISDK.PropertySpecPathSet_add("config.createDate");
-			}
-
-			if (VISDK.APIVersion >= 800)
-			{
-				VISDK.PropertySpecPathSet_add("config.numaInfo");
-				VISDK.PropertySpecPathSet_add("config.rebootPowerOff");
-			}
-
-			Thread keepalive = new Thread(new ThreadStart(VISDK.KeepALive));
-			keepalive.IsBackground = true;
-			keepalive.Start();
-
-			Thread ciscall = new Thread(new ThreadStart(VISDK.QueryCISTags));
-			ciscall.IsBackground = true;
-			ciscall.Start();
-
-			Thread rpinfo = new Thread(new ThreadStart(VISDK.QueryResourcePoolInventory));
-			rpinfo.IsBackground = true;
-			rpinfo.Start();
-
-			Thread clinfo = new Thread(new ThreadStart(VISDK.QueryClusterInventory));
-			clinfo.IsBackground = true;
-			clinfo.Start();
-
-			Thread dsinfo = new Thread(new ThreadStart(VISDK.QueryDatastoreInventory));
-			dsinfo.IsBackground = true;
-			dsinfo.Start();
-
-			Thread vminfo = new Thread(new ThreadStart(VISDK.QueryInventory));
-			vminfo.IsBackground = true;
-			vminfo.Start();
-
-			Thread licinfo = new Thread(new ThreadStart(VISDK.QueryLicenseInformation), 4096000);
-			licinfo.IsBackground = true;
-			licinfo.Start();
-
-			Thread cfinfo = new Thread(new ThreadStart(VISDK.QueryCustomFields));
-			cfinfo.IsBackground = true;
-			cfinfo.Start();
-
-			Thread hostinfo = new Thread(new ThreadStart(VISDK.QueryHostInventory));
-			hostinfo.IsBackground = true;
-			hostinfo.Start();
-
-			Thread hosthierinfo = new Thread(new ThreadStart(VISDK.QueryHostHierarchy));
-			hosthierinfo.IsBackground = true;
-			hosthierinfo.Start();
-
-			PleaseWait.Text = "MivaTo: Wait for VM Inventory thread.";
-			PleaseWait.Refresh();
-			while (vminfo.ThreadState != ThreadState.Stopped)
-			{
-				PleaseWait.Text = PleaseWait.Text + ".";
-				PleaseWait.Refresh();
-				Thread.Sleep(1000);
-			}
-
-			Thread folderhier = new Thread(new ThreadStart(VISDK.QueryFolderHierarchy));
-			folderhier.IsBackground = true;
-			folderhier.Start();
-
-			PleaseWait.Text = "MivaTo: Wait for Host Inventory thread.";
-			PleaseWait.Refresh();
-			while (hostinfo.ThreadState != ThreadState.Stopped)
-			{
-				PleaseWait.Text = PleaseWait.Text + ".";
-				PleaseWait.Refresh();
-				Thread.Sleep(1000);
-			}
-
-			Thread dswitchinfo = new Thread(new ThreadStart(VISDK.QueryDistributedSwitchInventory));
-			dswitchinfo.IsBackground = true;
-			dswitchinfo.Start();
-
-			PleaseWait.Text = "MivaTo: Wait for Host Hierarchy thread.";
-			PleaseWait.Refresh();
-			while (hosthierinfo.ThreadState != ThreadState.Stopped)
-			{
-				PleaseWait.Text = PleaseWait.Text + ".";
-				PleaseWait.Refresh();
-				Thread.Sleep(1000);
-			}
-
-			PleaseWait.Text = "MivaTo: Wait for Distributed Switch Inventory thread.";
-			PleaseWait.Refresh();
-			while (dswitchinfo.ThreadState != ThreadState.Stopped)
-			{
-				PleaseWait.Text = PleaseWait.Text + ".";
-				PleaseWait.Refresh();
-				Thread.Sleep(1000);
-			}
-
-			if (PreferencesClass.vInfoShowFolder == true || CommandToExecute != null)
-			{
-				PleaseWait.Text = "MivaTo: Wait for Folder Hierachy thread.";
-				PleaseWait.Refresh();
-				while (folderhier.ThreadState != ThreadState.Stopped)
-				{
-					PleaseWait.Text = PleaseWait.Text + ".";
-					PleaseWait.Refresh();
-					Thread.Sleep(1000);
-				}
-			}
-
-			PleaseWait.Text = "MivaTo: Wait for Custom Fields thread.";
-			PleaseWait.Refresh();
-			while (cfinfo.ThreadState != ThreadState.Stopped)
-			{
-				PleaseWait.Text = PleaseWait.Text + ".";
-				PleaseWait.Refresh();
-				Thread.Sleep(1000);
-			}
-
-			PleaseWait.Text = "MivaTo: Wait for Query License information thread.";
-			PleaseWait.Refresh();
-			while (licinfo.ThreadState != ThreadState.Stopped)
-			{
-				PleaseWait.Text = PleaseWait.Text + ".";
-				PleaseWait.Refresh();
-				Thread.Sleep(1000);
-			}
-
-			PleaseWait.Text = "MivaTo: Wait for Datastore thread.";
-			PleaseWait.Refresh();
-			while (dsinfo.ThreadState != ThreadState.Stopped)
-			{
-				PleaseWait.Text = PleaseWait.Text + ".";
-				PleaseWait.Refresh();
-				Thread.Sleep(1000);
-			}
-
-			Thread SearchDatastoreFriendlyNames = null;
-
-			VISDK.ClearBrowserResultFriendlyNames();
-			SearchDatastoreFriendlyNames = new Thread(new ThreadStart(VISDK.SearchDatastoreFriendlyNamesThread));
-			SearchDatastoreFriendlyNames.IsBackground = true;
-			SearchDatastoreFriendlyNames.Start();
-
-
-			PleaseWait.Text = "MivaTo: Wait for Resource pool thread.";
-			PleaseWait.Refresh();
-			while (rpinfo.ThreadState != ThreadState.Stopped)
-			{
-				PleaseWait.Text = PleaseWait.Text + ".";
-				PleaseWait.Refresh();
-				Thread.Sleep(1000);
-			}
-
-			PleaseWait.Text = "MivaTo: Wait for CIS REST API thread.";
-			PleaseWait.Refresh();
-			while (ciscall.ThreadState != ThreadState.Stopped)
-			{
-				PleaseWait.Text = PleaseWait.Text + ".";
-				PleaseWait.Refresh();
-				Thread.Sleep(1000);
-			}
-
-			if (PreferencesClass.GetFriendlyNames == true)
-			{
-				PleaseWait.Text = "MivaTo: Wait for \"Get Friendly vSAN Names\" thread.";
-				PleaseWait.Refresh();
-				while (SearchDatastoreFriendlyNames.ThreadState != ThreadState.Stopped)
-				{
-					PleaseWait.Text = PleaseWait.Text + ".";
-					PleaseWait.Refresh();
-					Thread.Sleep(1000);
-				}
-			}
-
-			//New Thread for a long running operation...
-			VISDK.ClearBrowserResult();
-			BrowseThread = new Thread(new ThreadStart(()=> { VISDK.SearchDatastoreThread(SearchDatastoreFriendlyNames); }));
-			BrowseThread.IsBackground = true;
-			BrowseThread.Start();
-
-			//New Thread for a very long running operation...
-			if (PreferencesClass.GetFileInfo == true && VISDK.GetCounterAllFiles() == 0)
-			{
-				VISDK.ClearBrowserFileInfoResult();
-				FileInfoThread = new Thread(new ThreadStart(() => { VISDK.SearchDatastoreThreadForFileInfo(BrowseThread); }));
-				FileInfoThread.IsBackground = true;
-				FileInfoThread.Start();
-			}
-
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Exit"); }
-		}
-
-		private void FMain_Resize(object sender, EventArgs e)
-		{
-			MethodBase Method = System.Reflection.MethodInfo.GetCurrentMethod();
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Started"); }
-			StatusUsername.Width = statusStrip1.Width * 15 / 100;
-			StatusServer.Width = statusStrip1.Width * 15 / 100;
-			StatusVCFullname.Width = statusStrip1.Width * 30 / 100;
-			StatusGridCounter.Width = statusStrip1.Width * 10 / 100;
-			StatusLastRefresh.Width = statusStrip1.Width * 20 / 100;
-			if (logger.IsDebugEnabled) { logger.Debug(Method.Name + " Exit"); }
-		}
-
         /// <summary>
-        /// Clean up any resources being used.
+        /// components is created first because both timers are added to it and are disposed with
+        /// it.
         /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
+        private void InitializeComponent()
         {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            this.components = new System.ComponentModel.Container();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.StatusUsername = new System.Windows.Forms.ToolStripStatusLabel();
+            this.StatusServer = new System.Windows.Forms.ToolStripStatusLabel();
+            this.StatusVCFullname = new System.Windows.Forms.ToolStripStatusLabel();
+            this.StatusGridCounter = new System.Windows.Forms.ToolStripStatusLabel();
+            this.StatusLastRefresh = new System.Windows.Forms.ToolStripStatusLabel();
+            this.StatusFilter = new System.Windows.Forms.ToolStripStatusLabel();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ExportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.ExportAll2xlsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ExportAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripPreferences = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuView = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuFilter = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.VMtoolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.CPUToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.MemoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.PartitiontoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.NetworktoolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.SnapshotToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.VMToolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuESX = new System.Windows.Forms.ToolStripMenuItem();
+            this.vSourceStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vRPToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vClusterStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vHostToolstripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vHBAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.NICToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vSwitchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vPortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dvSwitchtoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dvPorttoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vConsoleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.DatastoreToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.multiPathToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.licenseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.healhtToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.HealthPropertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
+            this.HealthCheckToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.CheckForUpdatestoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.twittertoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripSeparator();
+            this.documentationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.KeepAliveTimer = new System.Windows.Forms.Timer(this.components);
+            this.DisplayDataGridTimer = new System.Windows.Forms.Timer(this.components);
+            this.tabvLicense = new System.Windows.Forms.TabPage();
+            this.panel27 = new System.Windows.Forms.Panel();
+            this.dataGridvLicense = new System.Windows.Forms.DataGridView();
+            this.vLicenseName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vLicenseKey = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vLicenseLabels = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vLicenseCostUnit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vLicenseTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vLicenseUsed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vLicenseExpirationDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vLicenseFeatures = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vLicenseVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vLicenseInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvHealth = new System.Windows.Forms.TabPage();
+            this.panel15 = new System.Windows.Forms.Panel();
+            this.dataGridvHealth = new System.Windows.Forms.DataGridView();
+            this.vHealthName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHealthMessage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHealthMessageType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHealthVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHealthInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvMultiPath = new System.Windows.Forms.TabPage();
+            this.panel26 = new System.Windows.Forms.Panel();
+            this.dataGridvMultiPath = new System.Windows.Forms.DataGridView();
+            this.vMultiPathHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathDataCenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathDatastoreName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathDiskName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathDisplayName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPolicy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathOperationalState = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath1State = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath2State = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath3State = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath4State = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath5State = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath6State = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath7State = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathPath8State = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathVStorageSupport = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathQueueDepth = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathVendor = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathModel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathRevision = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathSCSILevel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathSerialNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMultiPathInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvDatastore = new System.Windows.Forms.TabPage();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.dataGridvDatastore = new System.Windows.Forms.DataGridView();
+            this.vDatastoreName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreConfigStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreAddress = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreAccessible = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreVMsTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreVMs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreCapacity = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreProvisioned = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreInUse = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreFreeSpace = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDataStoreFreePercentage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreSIOCFlag = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreSIOCThreshold = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreNumberofHosts = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreHosts = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreClusterName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreClusterCapacity = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreClusterFreeSpace = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreBlockSizeMiB = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreMaxBlocks = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreExtents = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreMajorVersion = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreVersion = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreVMFSUpgradable = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreMultipleHostAccess = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreURL = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vDatastoreInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvSC_VMK = new System.Windows.Forms.TabPage();
+            this.panel20 = new System.Windows.Forms.Panel();
+            this.dataGridvSC_VMK = new System.Windows.Forms.DataGridView();
+            this.vSC_VMKHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKPortGroup = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKDevice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKMAC = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKDHCP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKIP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKIP6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKMask = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKGateway = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKGateway6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKMTU = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSC_VMKInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabdvPort = new System.Windows.Forms.TabPage();
+            this.panel22 = new System.Windows.Forms.Panel();
+            this.dataGriddvPort = new System.Windows.Forms.DataGridView();
+            this.dvPortName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortSwitch = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortNumPorts = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortVLAN = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortSpeed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortFullDuplex = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortBlocked = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortAllowPromiscuous = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortMacChanges = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortActiveUplink = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortStandbyUplink = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortPolicy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortForgedTransmits = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortInTrafficShaping = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortInTrafficAverage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortInTrafficPeak = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortInTrafficBurst = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortOutTrafficShaping = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortOutTrafficAverage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortOutTrafficPeak = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortOutTrafficBurst = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortReversePolicy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortNotifySwitch = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortRollingOrder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortCheckBeacon = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortLivePortMovingAllowed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortCheckDuplex = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortCheckErrorPercent = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortCheckSpeed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortPercentage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortBlockOverrideAllowed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortPortConfigResetAtDisconnect = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortShapingOverrideAllowed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortVendorConfigOverrideAllowed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortSecurityPolicyOverrideAllowed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortUplinkTeamingOverrideAllowed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortVlanOverrideAllowed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvPortInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabdvSwitch = new System.Windows.Forms.TabPage();
+            this.panel21 = new System.Windows.Forms.Panel();
+            this.dataGriddvSwitch = new System.Windows.Forms.DataGridView();
+            this.dvSwitchName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchProductInfoName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchProductInfoVendor = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchProductInfoVersion = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchCreateTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchHostMembers = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchMaxPorts = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchNumPorts = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchNumVms = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchInTrafficEnabled = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchInTrafficAvg = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchInTrafficPeak = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchInTrafficBurst = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchOutTrafficEnabled = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchOutTrafficAvg = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchOutTrafficPeak = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchOutTrafficBurst = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchCDPProtocol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchCDPoperation = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchLacpName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchLacpMode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchLacpLoadBalance = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchMaxMtu = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchContactInfoContact = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchContactInfoName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dvSwitchInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvPort = new System.Windows.Forms.TabPage();
+            this.panel18 = new System.Windows.Forms.Panel();
+            this.dataGridvPort = new System.Windows.Forms.DataGridView();
+            this.vPortHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortSwitch = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortVLAN = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortAllowPromiscuous = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortMacChanges = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortForgedTransmits = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortTrafficShaping = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortAverageBandwidth = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortPeakBandwidth = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortBurstSize = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortPolicy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortReversePolicy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortNotifySwitches = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortRollingOrder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortCsumOffload = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortTCPSegmentation = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortZeroCopyXmit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPortInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvSwitch = new System.Windows.Forms.TabPage();
+            this.panel17 = new System.Windows.Forms.Panel();
+            this.dataGridvSwitch = new System.Windows.Forms.DataGridView();
+            this.vSwitchHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchNumPorts = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchFreePorts = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchAllowPromiscuous = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchMacChanges = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchForgedTransmits = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchTrafficShaping = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchAverageBandwidth = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchPeakBandwidth = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchBurstSize = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchPolicy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchReversePolicy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchNotifySwitches = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchRollingOrder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchCsumOffload = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchTCPSegmentation = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchZeroCopyXmit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchMTU = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSwitchInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvNIC = new System.Windows.Forms.TabPage();
+            this.panel19 = new System.Windows.Forms.Panel();
+            this.dataGridvNIC = new System.Windows.Forms.DataGridView();
+            this.vNicHostName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNicDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNicCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNicDevice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNicDriver = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNicSpeed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNicDuplex = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNicMac = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNicSwitch = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNicUplinkPort = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNicPci = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNicWakeOn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNICVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNICInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvHBA = new System.Windows.Forms.TabPage();
+            this.panel23 = new System.Windows.Forms.Panel();
+            this.dataGridvHBA = new System.Windows.Forms.DataGridView();
+            this.vHBAHostName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBADatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBACluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBADevice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBAType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBAStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBABus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBAPci = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBADriver = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBAModel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBAWorldWideName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBAVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHBAInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvHost = new System.Windows.Forms.TabPage();
+            this.panel14 = new System.Windows.Forms.Panel();
+            this.dataGridvHost = new System.Windows.Forms.DataGridView();
+            this.vHostName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostConfigStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostinMaintenanceMode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostinQuarantineMode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostvSANFaultDomainName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostCpuModel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostCpuMhz = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostHTAvailable = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostHTActive = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostNumCpu = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostCoresPerCPU = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostNumCpuCores = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostOverallCpuUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostMemorySize = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostOverallMemoryUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostServiceConsoleReserved = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostNumNics = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostNumHBAs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostVMsTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostVMs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostVMsPerCore = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostvCPUs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostVCPUsPerCore = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostvRAM = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostVMUsedMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostVMSwappedMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostVMBalloonedMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostVmotionSupported = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostStorageVmotionSupported = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostCurrentEVCModeKey = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostMaxEVCModeKey = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostAssignedLicenses = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostATSHeartbeat = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostATSLocking = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostCurrentPolicy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostHardwareSupport = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostHostPowerPolicyShortname = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostFullName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostBootTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostDNSServers = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostDHCP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostDomainName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostSearchDomains = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostNTPServers = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostNTPD = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostTZDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostTZName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostTZOffset = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostVendor = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostModel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostSerialNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostServiceTag = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostOemSpecificString = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostBiosVendor = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostBiosVersion = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostBiosDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vHostInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvCluster = new System.Windows.Forms.TabPage();
+            this.panel25 = new System.Windows.Forms.Panel();
+            this.dataGridvCluster = new System.Windows.Forms.DataGridView();
+            this.vClusterName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterConfigStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterOverallStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterNumHosts = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterNumEffectiveHosts = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterTotalCpu = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterNumCpuCores = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterNumCpuThreads = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterEffectiveCpu = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterTotalMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterEffectiveMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterNumVmotions = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterEnabled = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterFailoverLevel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterAdmissionControlEnabled = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterHostMonitoring = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterHBDatastoreCandidatePolicy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterIsolationResponse = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterRestartPriority = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterClusterSettings = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterMaxFailures = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterMaxFailureWindow = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterFailureInterval = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterMinUpTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterVmMonitoring = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterDRSEnabled = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterDRSDefaultVmBehavior = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterDRSvmotionRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterDpmEnabled = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterDefaultDpmBehavior = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterHostPowerActionRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vClusterInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvRP = new System.Windows.Forms.TabPage();
+            this.panel24 = new System.Windows.Forms.Panel();
+            this.dataGridvRP = new System.Windows.Forms.DataGridView();
+            this.vRPName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPPath = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPstatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPVMsTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPVMs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPnumberOfCPUs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUlimit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUoverheadLimit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUreservation = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUlevel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUshares = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUexpandableReservation = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUmaxUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUoverallUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUreservationUsed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUreservationUsedForVm = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUunreservedForPool = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPCPUunreservedForVm = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPconfiguredMemoryMiB = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMlimit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMoverheadLimit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMreservation = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMlevel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMshares = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMexpandableReservation = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMmaxUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMoverallUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMreservationUsed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMreservationUsedForVm = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMunreservedForPool = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPMEMunreservedForVm = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPoverallCpuDemand = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPoverallCpuUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPstaticCpuEntitlement = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPdistributedCpuEntitlement = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPballoonedMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPcompressedMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPconsumedOverheadMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPdistributedMemoryEntitlement = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPguestMemoryUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPhostMemoryUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPoverheadMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPprivateMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPsharedMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPstaticMemoryEntitlement = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPswappedMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vRPInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvTools = new System.Windows.Forms.TabPage();
+            this.panel10 = new System.Windows.Forms.Panel();
+            this.dataGridvTools = new System.Windows.Forms.DataGridView();
+            this.vToolsUpgrade = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.vToolsVMName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsPowerstate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsTemplate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsSRMPlaceholder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsVMVersion = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsTools = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsVersion = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsRequiredVersion = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsUpgradeable = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsUpgradePolicy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsSyncTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsAppState = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsAppHeartbeatStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsKernelCrashed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsOperationsReady = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsStateChangeSupported = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsInteractiveOperationsReady = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsNotes = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsFolder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsOS = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsguestFullName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsVMRef = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vToolsInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.panel11 = new System.Windows.Forms.Panel();
+            this.button1 = new System.Windows.Forms.Button();
+            this.tabvSnapshot = new System.Windows.Forms.TabPage();
+            this.panel9 = new System.Windows.Forms.Panel();
+            this.dataGridvSnapshot = new System.Windows.Forms.DataGridView();
+            this.vSnapshotVMName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotPowerstate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotCreateTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotFilename = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotSizeVmsn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotSizeTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotQuiesced = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotState = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotNotes = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotFolder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotOS = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotOSTools = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vSnapshotInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvCD = new System.Windows.Forms.TabPage();
+            this.panel12 = new System.Windows.Forms.Panel();
+            this.dataGridvCD = new System.Windows.Forms.DataGridView();
+            this.vCDSelect = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.vCDVMName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDPowerstate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDTemplate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDSRMPlaceholder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDlabel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDConnected = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDStartup = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDSummary = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDNotes = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDFolder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDOS = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDOSTools = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDVMRef = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCDInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.panel13 = new System.Windows.Forms.Panel();
+            this.buttonDisconnectCD = new System.Windows.Forms.Button();
+            this.tabvUSB = new System.Windows.Forms.TabPage();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.dataGridvUSB = new System.Windows.Forms.DataGridView();
+            this.vUSBSelect = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.vUSBVMName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBPowerstate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBTemplate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBSRMPlaceholder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBLabel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBSummary = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBConnected = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBFamily = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBSpeed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBEHCIEnabled = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBAutoConnect = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBBusNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBUnitNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBNotes = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBFolder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBOS = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBOSTools = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBVMRef = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vUSBInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.buttonDisconnectUSB = new System.Windows.Forms.Button();
+            this.tabvNetwork = new System.Windows.Forms.TabPage();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.dataGridvNetwork = new System.Windows.Forms.DataGridView();
+            this.vNetworkVMName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkPowerstate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkTemplate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkSRMPlaceholder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkNic = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkAdapter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkSwitch = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkConnected = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkStartsConnected = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkMacAddress = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkMacAddressType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkIP4Address = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkIP6Address = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkDirectPathIO = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkSortColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkNotes = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkFolder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkOS = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkOSTools = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vNetworkInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvPartition = new System.Windows.Forms.TabPage();
+            this.panel16 = new System.Windows.Forms.Panel();
+            this.dataGridvPartition = new System.Windows.Forms.DataGridView();
+            this.vPartitionVMName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionPowerstate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionTemplate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionSRMPlaceholder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionDiskKey = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionDisk = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionCapacityMiB = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionConsumedMiB = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionFreeMiB = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionFreePercentage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionSortColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionNotes = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionFolder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionOS = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionOSTools = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vPartitionInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvDisk = new System.Windows.Forms.TabPage();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.dataGridvDisk = new System.Windows.Forms.DataGridView();
+            this.tabvMemory = new System.Windows.Forms.TabPage();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.dataGridvMemory = new System.Windows.Forms.DataGridView();
+            this.vMemoryVMName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryPowerstate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryTemplate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemorySRMPlaceholder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemorySizeMiB = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryReservationLockedToMax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryOverhead = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryMaxUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryHostMemoryUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryconsumedOverheadMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryprivateMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemorysharedMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryswappedMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryballoonedMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryGuestMemoryUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemorystaticMemoryEntitlement = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemorydistributedMemoryEntitlement = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemorySharesLevel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryShares = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryReservation = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryReservationLimit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryHotAdd = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryNotes = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryFolder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryOS = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryOSTools = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vMemoryInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvCPU = new System.Windows.Forms.TabPage();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.dataGridvCPU = new System.Windows.Forms.DataGridView();
+            this.vCPUVMName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUPowerstate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUTemplate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUSRMPlaceholder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUCPUs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUSockets = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUCoresPerSocket = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUMaxCpuUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUOverallCpuUsage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUSharesLevel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUShares = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUReservation = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUStaticCpuEntitlement = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUDistributedCpuEntitlement = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUReservationLimit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUHotAdd = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUHotRemove = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUNumaOnCpuHotaddExposed = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUNotes = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUDatacenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUCluster = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUHost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUFolder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUOS = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUOSTools = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUObjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUVISDKServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vCPUInstanceUUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabvInfo = new System.Windows.Forms.TabPage();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.dataGridvInfo = new System.Windows.Forms.DataGridView();
+            this.vInfoVMName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoPowerstate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoTemplate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoSRMPlaceHolder = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoConfigStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoGuestHostName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoConnectionState = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoGuestState = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoHeartbeat = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoConsolidationNeeded = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoBootTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoSuspendTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoCreateDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoChangeVersion = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoCPUs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoMemory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoNICs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoNumVirtualDisks = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfoTotalDiskCapacityMiB = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.vInfominRequiredEVCModeKey = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
+            this.InitializeComponentPart6();
+            this.InitializeComponentPart7();
+            this.InitializeComponentPart8();
         }
-	}
+    }
 }
