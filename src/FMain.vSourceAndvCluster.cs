@@ -33,7 +33,7 @@ namespace MivaTo {
       private void TabPagevSource() {
          MethodBase currentMethod = MethodBase.GetCurrentMethod();
          if (logger.IsDebugEnabled) {
-            logger.Debug((object)(currentMethod.Name + " Started"));
+            logger.Debug(currentMethod.Name + " Started");
          }
 
          // With no refresh pending, the grid keeps its earlier rows and only the status counter is
@@ -41,7 +41,7 @@ namespace MivaTo {
          if (!TabPagevSource_Refresh_data) {
             StatusGridCounter.Text = dataGridvSource.RowCount.ToString() + " rows";
             if (logger.IsDebugEnabled) {
-               logger.Debug((object)(currentMethod.Name + " Exit"));
+               logger.Debug(currentMethod.Name + " Exit");
             }
 
             return;
@@ -147,12 +147,12 @@ namespace MivaTo {
          dataGridvSource.Sort(dataGridvSource.Columns[sortedColumnName], ListSortDirection.Ascending);
          StatusGridCounter.Text = index.ToString() + " rows";
          if (logger.IsDebugEnabled) {
-            logger.Debug((object)(currentMethod.Name + " Number of rows: " + index.ToString()));
+            logger.Debug(currentMethod.Name + " Number of rows: " + index.ToString());
          }
 
          Cursor = Cursors.Default;
          if (logger.IsDebugEnabled) {
-            logger.Debug((object)(currentMethod.Name + " Exit"));
+            logger.Debug(currentMethod.Name + " Exit");
          }
       }
 
@@ -164,13 +164,13 @@ namespace MivaTo {
       private void TabPagevCluster() {
          MethodBase currentMethod = MethodBase.GetCurrentMethod();
          if (logger.IsDebugEnabled) {
-            logger.Debug((object)(currentMethod.Name + " Started"));
+            logger.Debug(currentMethod.Name + " Started");
          }
 
          if (!TabPagevCluster_Refresh_data) {
             StatusGridCounter.Text = dataGridvCluster.RowCount.ToString() + " rows";
             if (logger.IsDebugEnabled) {
-               logger.Debug((object)(currentMethod.Name + " Exit"));
+               logger.Debug(currentMethod.Name + " Exit");
             }
 
             return;
@@ -212,7 +212,7 @@ namespace MivaTo {
                }
             } catch (Exception ex) {
                if (logger.IsDebugEnabled) {
-                  logger.Debug((object)(currentMethod.Name + " Handled Exception: during adding CustomFieldHeaders " + ex.Message));
+                  logger.Debug(currentMethod.Name + " Handled Exception: during adding CustomFieldHeaders " + ex.Message);
                }
             }
          }
@@ -240,7 +240,7 @@ namespace MivaTo {
                }
             } catch (Exception ex) {
                if (logger.IsDebugEnabled) {
-                  logger.Debug((object)(currentMethod.Name + " Handled Exception: during adding tags " + ex.Message));
+                  logger.Debug(currentMethod.Name + " Handled Exception: during adding tags " + ex.Message);
                }
             }
          }
@@ -257,7 +257,7 @@ namespace MivaTo {
                 FilterClass.DisplayCluster(clustername)) {
                dataGridvCluster.Rows.Add();
                if (logger.IsInfoEnabled) {
-                  logger.Info((object)(currentMethod.Name + " Add Row for Cluster: " + clustername));
+                  logger.Info(currentMethod.Name + " Add Row for Cluster: " + clustername);
                }
 
                // rowIndex equals the newly added row's position only because rows are appended and
@@ -493,7 +493,7 @@ namespace MivaTo {
                         dataGridvCluster.Rows[rowIndex].Cells["CustomField" + cf.key].Value = cf.value;
                      } catch (Exception ex) {
                         if (logger.IsDebugEnabled) {
-                           logger.Debug((object)(currentMethod.Name + " Handled Exception: during setting value to custom field " + ex.Message));
+                           logger.Debug(currentMethod.Name + " Handled Exception: during setting value to custom field " + ex.Message);
                         }
                      }
                   }
@@ -516,7 +516,7 @@ namespace MivaTo {
                      }
                   } catch (Exception ex) {
                      if (logger.IsDebugEnabled) {
-                        logger.Debug((object)(currentMethod.Name + " Handled Exception: during setting tag value " + ex.Message));
+                        logger.Debug(currentMethod.Name + " Handled Exception: during setting tag value " + ex.Message);
                      }
                   }
                }
@@ -539,12 +539,12 @@ namespace MivaTo {
          // Counts the filtered rows actually added, not the whole cluster inventory.
          StatusGridCounter.Text = rowIndex.ToString() + " rows";
          if (logger.IsDebugEnabled) {
-            logger.Debug((object)(currentMethod.Name + " Number of rows: " + rowIndex.ToString()));
+            logger.Debug(currentMethod.Name + " Number of rows: " + rowIndex.ToString());
          }
 
          Cursor = Cursors.Default;
          if (logger.IsDebugEnabled) {
-            logger.Debug((object)(currentMethod.Name + " Exit"));
+            logger.Debug(currentMethod.Name + " Exit");
          }
       }
    }

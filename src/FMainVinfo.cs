@@ -65,7 +65,7 @@ namespace MivaTo
                         DataGridViewTextBoxColumn txtColTmp = new DataGridViewTextBoxColumn();
                         txtColTmp.Name = "CustomField" + fieldkeys.Value;
                         txtColTmp.HeaderText = fieldkeys.Key;
-                        txtColTmp.Width = (int)200;
+                        txtColTmp.Width = 200;
                         // Columns are added once and kept between refreshes. Because the check is
                         // by name, a refresh never adds a duplicate column.
                         if (!dataGridvInfo.Columns.Contains("CustomField" + fieldkeys.Value))
@@ -105,7 +105,7 @@ namespace MivaTo
                             txtColTmp.Name = "vInfo_tags_" + t["Name"].ToString();
                             txtColTmp.HeaderText = t["Name"].ToString();
                             txtColTmp.ToolTipText = t["Desc"].ToString();
-                            txtColTmp.Width = (int)200;
+                            txtColTmp.Width = 200;
                             dataGridvInfo.Columns.Insert(index + 1, txtColTmp);
                             index++;
                         }
