@@ -17,25 +17,25 @@ namespace MivaTo
         {
             // currentMethod is set only when debug logging is on at entry. Every later use,
             // including those in the catch blocks, sits behind the same IsDebugEnabled check.
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Start SearchDatastoreThread"));
+                VISDK.logger.Debug(currentMethod.Name + " Start SearchDatastoreThread");
             }
             // Polls once a second. Only the Stopped state ends the wait, so the thread passed in
             // must already be started; an Unstarted thread keeps this loop running.
             while (true)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Wait for SearchDatastoreFriendlyNames thread"));
+                    VISDK.logger.Debug(currentMethod.Name + " Wait for SearchDatastoreFriendlyNames thread");
                 if (SearchDatastoreFriendlyNames.ThreadState != ThreadState.Stopped)
                     Thread.Sleep(1000);
                 else
                     break;
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " SearchDatastoreFriendlyNames thread is finished"));
+                VISDK.logger.Debug(currentMethod.Name + " SearchDatastoreFriendlyNames thread is finished");
             try
             {
                 for (int index = 0; index < VISDK.DatastoreInventoryCounter; ++index)
@@ -45,7 +45,7 @@ namespace MivaTo
                     {
                         ManagedObjectReference managedObjectReference = VISDK.GetVMFSBrowser(index);
                         if (VISDK.logger.IsDebugEnabled)
-                            VISDK.logger.Debug((object)(currentMethod.Name + " Start searchDatastoreSubFolders_Task for " + propertyOrEntity));
+                            VISDK.logger.Debug(currentMethod.Name + " Start searchDatastoreSubFolders_Task for " + propertyOrEntity);
                         FileQueryFlags fileQueryFlags = new FileQueryFlags();
                         fileQueryFlags.fileSize = true;
                         HostDatastoreBrowserSearchSpec browserSearchSpec = new HostDatastoreBrowserSearchSpec();
@@ -63,16 +63,16 @@ namespace MivaTo
               "*.vmtx",
               "*.vmdk"
                         };
-                        HostDatastoreBrowserSearchResults[] datastoreBrowserSearchResultsArray = (HostDatastoreBrowserSearchResults[])null;
+                        HostDatastoreBrowserSearchResults[] datastoreBrowserSearchResultsArray = null;
                         // A bracketed name with nothing after it is the datastore root, so the
                         // search covers every subfolder of the whole datastore.
                         ManagedObjectReference task = VISDK.__service.SearchDatastoreSubFolders_Task(managedObjectReference, "[" + propertyOrEntity + "]", browserSearchSpec);
                         if (VISDK.logger.IsDebugEnabled)
-                            VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " Started searchDatastoreSubFolders_Task for " + propertyOrEntity));
+                            VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " Started searchDatastoreSubFolders_Task for " + propertyOrEntity);
                         if (task != null)
                         {
                             if (VISDK.logger.IsDebugEnabled)
-                                VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " Wait for values searchDatastoreSubFolders_Task for " + propertyOrEntity));
+                                VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " Wait for values searchDatastoreSubFolders_Task for " + propertyOrEntity);
                             // Waits until info.state is success or error. objArray[0] carries that
                             // state, which is checked below.
                             object[] objArray = VISDK.WaitForValues(task, new string[2]
@@ -83,27 +83,26 @@ namespace MivaTo
                             {
                 new object[2]
                 {
-                    (object) TaskInfoState.success,
-                    (object) TaskInfoState.error
+                    TaskInfoState.success,
+                    TaskInfoState.error
                 }
                             });
                             if (VISDK.logger.IsDebugEnabled)
-                                VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " End wait for values searchDatastoreSubFolders_Task for " + propertyOrEntity + " TaskInfoState = " + objArray[0].ToString()));
+                                VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " End wait for values searchDatastoreSubFolders_Task for " + propertyOrEntity + " TaskInfoState = " + objArray[0].ToString());
                             // Only a successful task yields results. An error state leaves the
                             // array null, so the datastore adds no paths and no entry to
                             // _BrowserResultErrors.
-                            if (objArray[0].Equals((object)TaskInfoState.success))
+                            if (objArray[0].Equals(TaskInfoState.success))
                                 datastoreBrowserSearchResultsArray = (HostDatastoreBrowserSearchResults[])((TaskInfo)VISDK.GetObjectProperties(VISDK._sic.propertyCollector, task, new string[1] { "info" })[0].propSet[0].val).result;
                             if (VISDK.logger.IsDebugEnabled)
-                                VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " End wait for searchDatastoreSubFolders_Task for " + propertyOrEntity));
+                                VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " End wait for searchDatastoreSubFolders_Task for " + propertyOrEntity);
                         }
                         if (datastoreBrowserSearchResultsArray == null && VISDK.logger.IsDebugEnabled)
-                            VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " SearchResult is null for " + propertyOrEntity));
+                            VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " SearchResult is null for " + propertyOrEntity);
                         if (datastoreBrowserSearchResultsArray != null)
                         {
                             if (VISDK.logger.IsDebugEnabled)
-                                VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " Loop for all search results in datastore " + propertyOrEntity));
-                            string.Concat("[", propertyOrEntity, "]");
+                                VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " Loop for all search results in datastore " + propertyOrEntity);
                             foreach (HostDatastoreBrowserSearchResults browserSearchResults in datastoreBrowserSearchResultsArray)
                             {
                                 // A folder entry can come back without a file array; such folders
@@ -120,7 +119,7 @@ namespace MivaTo
                                         else
                                             str = browserSearchResults.folderPath + "/" + fileInfo.path;
                                         if (VISDK.logger.IsDebugEnabled)
-                                            VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " searchResult = " + str));
+                                            VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " searchResult = " + str);
                                         string vmpath;
                                         // A file at the datastore root joins to "[ds1]/x.vmx".
                                         // Replacing "]/" turns it into the datastore path form
@@ -128,7 +127,7 @@ namespace MivaTo
                                         if ((vmpath = str.Replace("]/", "] ")) != null)
                                         {
                                             if (VISDK.logger.IsDebugEnabled)
-                                                VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath));
+                                                VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath);
                                             // Skip rules apply in order and the first match wins.
                                             // Name rules test fileInfo.path, folder rules test
                                             // folderPath, and suffix rules test the joined vmpath.
@@ -138,67 +137,67 @@ namespace MivaTo
                                             if (fileInfo.path.StartsWith("cos."))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (fileInfo.path.Contains("esxconsole"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (browserSearchResults.folderPath.Contains(".snapshot"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (browserSearchResults.folderPath.Contains("VeeamBackup"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (browserSearchResults.folderPath.Contains("_replica"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (browserSearchResults.folderPath.Contains("hbrdisk.RDID"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (vmpath.EndsWith("-flat.vmdk"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (vmpath.EndsWith(".vmdk") && vmpath.Contains("-flat"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (vmpath.EndsWith("-delta.vmdk"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (vmpath.EndsWith("-sesparse.vmdk"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (vmpath.EndsWith("-digest.vmdk"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (vmpath.StartsWith("contentlib-") || vmpath.Contains("] contentlib-"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else if (vmpath.EndsWith("-ctk.vmdk"))
                                             {
                                                 if (VISDK.logger.IsDebugEnabled)
-                                                    VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                    VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                             }
                                             else
                                             {
@@ -217,21 +216,21 @@ namespace MivaTo
                                                 if (vmpath.Contains("/vCLS (") && vmpath.EndsWith(").vmdk") || vmpath.Contains("/vCLS-") && vmpath.EndsWith(".vmdk"))
                                                 {
                                                     if (VISDK.logger.IsDebugEnabled)
-                                                        VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                        VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                                 }
                                                 else if (vmpath.Contains("/vCLS (") && vmpath.EndsWith(").vmx") || vmpath.Contains("/vCLS-") && vmpath.EndsWith(".vmx"))
                                                 {
                                                     if (VISDK.logger.IsDebugEnabled)
-                                                        VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped"));
+                                                        VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> skipped");
                                                 }
                                                 else
                                                 {
                                                     // Paths are added in search order, datastore after
                                                     // datastore, with no check for an earlier equal
                                                     // entry.
-                                                    VISDK._BrowserResult.Add((object)vmpath);
+                                                    VISDK._BrowserResult.Add(vmpath);
                                                     if (VISDK.logger.IsDebugEnabled)
-                                                        VISDK.logger.Debug((object)(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> saved"));
+                                                        VISDK.logger.Debug(currentMethod.Name + " " + task.Value + " vmpath = " + vmpath + " --> saved");
                                                 }
                                             }
                                         }
@@ -245,17 +244,8 @@ namespace MivaTo
                         // The error is kept per datastore as "name, exception text", and the for
                         // loop goes on with the next index.
                         if (VISDK.logger.IsDebugEnabled)
-                            VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
-                        string str1 = propertyOrEntity;
-                        string str2 = ", ";
-                        Exception exception = ex;
-                        string local;
-                        if (exception == null)
-                            local = null;
-                        else
-                            local = exception.ToString();
-                        string str3 = str1 + str2 + local;
-                        VISDK._BrowserResultErrors.Add((object)str3);
+                            VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
+                        VISDK._BrowserResultErrors.Add(propertyOrEntity + ", " + ex.ToString());
                     }
                 }
             }
@@ -264,10 +254,10 @@ namespace MivaTo
                 // An exception that escapes the per-datastore try ends the whole loop, so later
                 // datastores are not searched. Paths already added stay in _BrowserResult.
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit SearchDatastoreThread"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit SearchDatastoreThread");
         }
 
         /// <summary>
@@ -277,13 +267,13 @@ namespace MivaTo
         /// </summary>
         public static ManagedObjectReference GetVMFSBrowser(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            ManagedObjectReference managedObjectReference = (ManagedObjectReference)null;
+            ManagedObjectReference managedObjectReference = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._DatastoreInventory[index].propSet)
@@ -298,10 +288,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit mor"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit mor");
             return managedObjectReference;
         }
 
@@ -312,13 +302,13 @@ namespace MivaTo
         /// </summary>
         public static string GetVMFSInfo(int index, string Property)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for property " + Property));
+                VISDK.logger.Debug(currentMethod.Name + " Started for property " + Property);
             }
-            string str = (string)null;
+            string str = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._DatastoreInventory[index].propSet)
@@ -330,8 +320,7 @@ namespace MivaTo
                         DatastoreHostMount[] datastoreHostMountArray = (DatastoreHostMount[])dynamicProperty.val;
                         if (Property == "NumberOfHosts")
                         {
-                            int length = datastoreHostMountArray.Length;
-                            str = length.ToString();
+                            str = datastoreHostMountArray.Length.ToString();
                             break;
                         }
                         // There is no break here, so scanning goes on after the list is built. No
@@ -339,7 +328,7 @@ namespace MivaTo
                         // give "hostA, hostB".
                         if (Property == "hosts")
                         {
-                            str = (string)null;
+                            str = null;
                             foreach (DatastoreHostMount datastoreHostMount in datastoreHostMountArray)
                             {
                                 if (str != null)
@@ -359,20 +348,17 @@ namespace MivaTo
                                 VmfsDatastoreInfo dynamicPropertyVal = (VmfsDatastoreInfo)dynamicProperty.val;
                                 if (Property == "blockSizeMb")
                                 {
-                                    int blockSizeMb = dynamicPropertyVal.vmfs.blockSizeMb;
-                                    str = blockSizeMb.ToString();
+                                    str = dynamicPropertyVal.vmfs.blockSizeMb.ToString();
                                     break;
                                 }
                                 if (Property == "maxBlocks")
                                 {
-                                    int maxBlocks = dynamicPropertyVal.vmfs.maxBlocks;
-                                    str = maxBlocks.ToString();
+                                    str = dynamicPropertyVal.vmfs.maxBlocks.ToString();
                                     break;
                                 }
                                 if (Property == "majorVersion")
                                 {
-                                    int majorVersion = dynamicPropertyVal.vmfs.majorVersion;
-                                    str = majorVersion.ToString();
+                                    str = dynamicPropertyVal.vmfs.majorVersion.ToString();
                                     break;
                                 }
                                 if (Property == "version")
@@ -382,8 +368,7 @@ namespace MivaTo
                                 }
                                 if (Property == "extents")
                                 {
-                                    int length = dynamicPropertyVal.vmfs.extent.Length;
-                                    str = length.ToString();
+                                    str = dynamicPropertyVal.vmfs.extent.Length.ToString();
                                     break;
                                 }
                                 // This gives only the first extent's disk name. An empty extent
@@ -405,7 +390,7 @@ namespace MivaTo
                             // This inner catch lets the property loop continue after a failure
                             // reading info.
                             if (VISDK.logger.IsDebugEnabled)
-                                VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                                VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
                         }
                     }
                 }
@@ -413,10 +398,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit " + str));
+                VISDK.logger.Debug(currentMethod.Name + " Exit " + str);
             return str;
         }
 
@@ -427,13 +412,13 @@ namespace MivaTo
         /// </summary>
         public static HostDateTimeInfo GetHostDateTimeInfo(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            HostDateTimeInfo hostDateTimeInfo = (HostDateTimeInfo)null;
+            HostDateTimeInfo hostDateTimeInfo = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -448,10 +433,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit HostdateTimeInfo"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit HostdateTimeInfo");
             return hostDateTimeInfo;
         }
 
@@ -460,13 +445,13 @@ namespace MivaTo
         /// </summary>
         public static HostBIOSInfo GetHostBiosInfo(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            HostBIOSInfo hostBiosInfo = (HostBIOSInfo)null;
+            HostBIOSInfo hostBiosInfo = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -481,10 +466,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit HostBIOSInfo"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit HostBIOSInfo");
             return hostBiosInfo;
         }
 
@@ -493,13 +478,13 @@ namespace MivaTo
         /// </summary>
         public static HostCpuPowerManagementInfo GetHostCpuPowerManagementInfo(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            HostCpuPowerManagementInfo powerManagementInfo = (HostCpuPowerManagementInfo)null;
+            HostCpuPowerManagementInfo powerManagementInfo = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -514,10 +499,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit HostCpuPowerManagementInfo"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit HostCpuPowerManagementInfo");
             return powerManagementInfo;
         }
 
@@ -526,13 +511,13 @@ namespace MivaTo
         /// </summary>
         public static PowerSystemInfo GetPowerSystemInfo(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            PowerSystemInfo powerSystemInfo = (PowerSystemInfo)null;
+            PowerSystemInfo powerSystemInfo = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -547,10 +532,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit powerSystemInfo"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit powerSystemInfo");
             return powerSystemInfo;
         }
 
@@ -559,13 +544,13 @@ namespace MivaTo
         /// </summary>
         public static HostSystemInfo GetHostSystemInfo(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            HostSystemInfo hostSystemInfo = (HostSystemInfo)null;
+            HostSystemInfo hostSystemInfo = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -580,10 +565,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit HostSystemInfo"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit HostSystemInfo");
             return hostSystemInfo;
         }
 
@@ -592,13 +577,13 @@ namespace MivaTo
         /// </summary>
         public static HostDnsConfig GetHostDnsConfig(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            HostDnsConfig hostDnsConfig = (HostDnsConfig)null;
+            HostDnsConfig hostDnsConfig = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -613,10 +598,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit HostDnsConfig"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit HostDnsConfig");
             return hostDnsConfig;
         }
 
@@ -625,13 +610,13 @@ namespace MivaTo
         /// </summary>
         public static HostHyperThreadScheduleInfo GetHostHyperThreadScheduleInfo(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            HostHyperThreadScheduleInfo hyperThreadScheduleInfo = (HostHyperThreadScheduleInfo)null;
+            HostHyperThreadScheduleInfo hyperThreadScheduleInfo = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -646,10 +631,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit HostHyperThreadScheduleInfo"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit HostHyperThreadScheduleInfo");
             return hyperThreadScheduleInfo;
         }
 
@@ -658,13 +643,13 @@ namespace MivaTo
         /// </summary>
         public static HostCapability GetHostCapability(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            HostCapability hostCapability = (HostCapability)null;
+            HostCapability hostCapability = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -679,10 +664,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit HostCapability"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit HostCapability");
             return hostCapability;
         }
 
@@ -692,13 +677,13 @@ namespace MivaTo
         /// </summary>
         public static HostSystemIdentificationInfo[] GetHostSystemIdentificationInfo(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            HostSystemIdentificationInfo[] identificationInfoArray1 = (HostSystemIdentificationInfo[])null;
+            HostSystemIdentificationInfo[] identificationInfoArray1 = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -713,10 +698,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit HostSystemIdentificationInfo[]"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit HostSystemIdentificationInfo[]");
             return identificationInfoArray1;
         }
 
@@ -725,13 +710,13 @@ namespace MivaTo
         /// </summary>
         public static HostConfigManager GetHostConfigManager(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            HostConfigManager hostConfigManager = (HostConfigManager)null;
+            HostConfigManager hostConfigManager = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -746,10 +731,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit HostConfigManager"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit HostConfigManager");
             return hostConfigManager;
         }
 
@@ -759,13 +744,13 @@ namespace MivaTo
         /// </summary>
         public static Event[] GetClusterConfigEvents(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            Event[] eventArray1 = (Event[])null;
+            Event[] eventArray1 = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._ClusterInventory[index].propSet)
@@ -780,10 +765,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit Event[]"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit Event[]");
             return eventArray1;
         }
 
@@ -792,13 +777,13 @@ namespace MivaTo
         /// </summary>
         public static Event[] GetHostConfigEvents(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            Event[] eventArray1 = (Event[])null;
+            Event[] eventArray1 = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -813,10 +798,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit Event[]"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit Event[]");
             return eventArray1;
         }
 
@@ -825,13 +810,13 @@ namespace MivaTo
         /// </summary>
         public static Event[] GetVMConfigEvents(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            Event[] eventArray1 = (Event[])null;
+            Event[] eventArray1 = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._Inventory[index].propSet)
@@ -846,10 +831,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit Event[]"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit Event[]");
             return eventArray1;
         }
 
@@ -858,13 +843,13 @@ namespace MivaTo
         /// </summary>
         public static Event[] GetDatastoreConfigEvents(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            Event[] eventArray1 = (Event[])null;
+            Event[] eventArray1 = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._DatastoreInventory[index].propSet)
@@ -879,10 +864,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit Event[]"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit Event[]");
             return eventArray1;
         }
 
@@ -892,13 +877,13 @@ namespace MivaTo
         /// </summary>
         public static HostService[] GetHostServices(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            HostService[] hostServiceArray = (HostService[])null;
+            HostService[] hostServiceArray = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in VISDK._HostInventory[index].propSet)
@@ -913,10 +898,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit HostSystemIdentificationInfo[]"));
+                VISDK.logger.Debug(currentMethod.Name + " Exit HostSystemIdentificationInfo[]");
             return hostServiceArray;
         }
 
@@ -926,26 +911,26 @@ namespace MivaTo
         /// </summary>
         public static long GetHostInventoryPropertyInt(int index, string Property)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index and property " + index.ToString() + ", " + Property));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index and property " + index.ToString() + ", " + Property);
             }
             try
             {
                 // This is logged before the conversion, so the "Exit" line appears even when the
                 // conversion then fails.
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Exit "));
+                    VISDK.logger.Debug(currentMethod.Name + " Exit ");
                 return Convert.ToInt64(VISDK.GetHostInventoryProperty(index, Property));
             }
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Exit 0"));
+                    VISDK.logger.Debug(currentMethod.Name + " Exit 0");
                 return 0;
             }
         }
@@ -956,13 +941,13 @@ namespace MivaTo
         /// </summary>
         public static string GetResourcePoolObjectID(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            string str = (string)null;
+            string str = null;
             try
             {
                 str = ((ObjectContent)VISDK._ResourcePoolInventory[index]).obj.Value;
@@ -970,10 +955,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit " + str));
+                VISDK.logger.Debug(currentMethod.Name + " Exit " + str);
             return str;
         }
 
@@ -983,13 +968,13 @@ namespace MivaTo
         /// </summary>
         public static string GetClusterObjectID(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            string str = (string)null;
+            string str = null;
             try
             {
                 str = VISDK._ClusterInventory[index].obj.Value;
@@ -997,10 +982,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit " + str));
+                VISDK.logger.Debug(currentMethod.Name + " Exit " + str);
             return str;
         }
 
@@ -1011,13 +996,13 @@ namespace MivaTo
         /// </summary>
         public static string GetResourcePoolInventoryProperty(int index, string Property)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index and property " + index.ToString() + ", " + Property));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index and property " + index.ToString() + ", " + Property);
             }
-            string str = (string)null;
+            string str = null;
             try
             {
                 foreach (DynamicProperty dynamicProperty in ((ObjectContent)VISDK._ResourcePoolInventory[index]).propSet)
@@ -1032,10 +1017,10 @@ namespace MivaTo
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit " + str));
+                VISDK.logger.Debug(currentMethod.Name + " Exit " + str);
             return str;
         }
 
@@ -1045,26 +1030,25 @@ namespace MivaTo
         /// </summary>
         public static string GetResourcePoolPath(int index)
         {
-            MethodBase currentMethod = (MethodBase)null;
+            MethodBase currentMethod = null;
             if (VISDK.logger.IsDebugEnabled)
             {
                 currentMethod = MethodBase.GetCurrentMethod();
-                VISDK.logger.Debug((object)(currentMethod.Name + " Started for index " + index.ToString()));
+                VISDK.logger.Debug(currentMethod.Name + " Started for index " + index.ToString());
             }
-            string str = (string)null;
+            string str = null;
             try
             {
-                int num = VISDK._ResourcePool[index].IndexOf("=");
-                string strA = VISDK._ResourcePool[index].Remove(0, num + 1);
-                str = strA;
+                int equalsSign = VISDK._ResourcePool[index].IndexOf("=");
+                str = VISDK._ResourcePool[index].Remove(0, equalsSign + 1);
             }
             catch (Exception ex)
             {
                 if (VISDK.logger.IsDebugEnabled)
-                    VISDK.logger.Debug((object)(currentMethod.Name + " Handled Exception: " + ex.Message));
+                    VISDK.logger.Debug(currentMethod.Name + " Handled Exception: " + ex.Message);
             }
             if (VISDK.logger.IsDebugEnabled)
-                VISDK.logger.Debug((object)(currentMethod.Name + " Exit " + str));
+                VISDK.logger.Debug(currentMethod.Name + " Exit " + str);
             return str;
         }
     }
