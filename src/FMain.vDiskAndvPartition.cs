@@ -366,7 +366,7 @@ namespace MivaTo
                 }
                 catch (System.Exception e)
                 {
-                    logger.Error(thisMethod.Name + " Handled Exception: during adding disk row " + e.Message);
+                    if (logger.IsInfoEnabled) { logger.Info(thisMethod.Name + " Handled Exception: during adding disk row " + e.Message); }
                     rowCounter = dataGridvDisk.Rows.Count;
                 }
             }

@@ -341,7 +341,7 @@ namespace MivaTo
                             MessageBox.Show("VMware does not allow any type of remote management to manage the free version of ESXi.", "MivaTo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         else
                         {
-                            logger.Error(currentMethodName.Name + " Tools upgrade failed for " + vmName + ": " + ex.Message);
+                            if (logger.IsInfoEnabled) { logger.Info(currentMethodName.Name + " Tools upgrade failed for " + vmName + ": " + ex.Message); }
                             MessageBox.Show("Tools Upgrade failed for " + vmName + ": " + ex.Message, "MivaTo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
 
