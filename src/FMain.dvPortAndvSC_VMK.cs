@@ -760,139 +760,139 @@ namespace MivaTo
                             dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKVISDKServer"].Value = VISDK.Server;
                             PoolPosixition++;
                         }
+                    }
 
-                        // The kernel adapter lists are read per host, after all of that host's
-                        // console rows are written.
-                        Vim25Api.HostVirtualNic[] vmkNics = VISDK.GetVMKernelInfo(PoolCounter);
-                        Vim25Api.HostIpRouteConfig HostVMkIpRouteConfig = VISDK.GetVMKernelGateway(PoolCounter);
+                    // The kernel adapter lists are read per host, after all of that host's
+                    // console rows are written.
+                    Vim25Api.HostVirtualNic[] vmkNics = VISDK.GetVMKernelInfo(PoolCounter);
+                    Vim25Api.HostIpRouteConfig HostVMkIpRouteConfig = VISDK.GetVMKernelGateway(PoolCounter);
 
-                        if (vmkNics != null)
+                    if (vmkNics != null)
+                    {
+                        foreach (Vim25Api.HostVirtualNic vNic in vmkNics)
                         {
-                            foreach (Vim25Api.HostVirtualNic vNic in vmkNics)
+                            // Rows are built the same way as console adapter rows. The kernel
+                            // route config supplies the gateways.
+                            dataGridvSC_VMK.Rows.Add();
+                            String HostName = VISDK.GetHostInventoryProperty(PoolCounter, "name");
+                            if (logger.IsInfoEnabled) logger.Info(m.Name + " Add Row for SC_VMK: " + HostName);
+                            dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKHost"].Value = VISDK.GetHostInventoryProperty(PoolCounter, "name");
+                            dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKDatacenter"].Value = VISDK.GetDatacenterName(VISDK.GetHostInventoryProperty(PoolCounter, "parent"));
+                            dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKCluster"].Value = VISDK.GetClusterName(VISDK.GetHostInventoryProperty(PoolCounter, "parent"));
+
+                            try
                             {
-                                // Rows are built the same way as console adapter rows. The kernel
-                                // route config supplies the gateways.
-                                dataGridvSC_VMK.Rows.Add();
-                                String HostName = VISDK.GetHostInventoryProperty(PoolCounter, "name");
-                                if (logger.IsInfoEnabled) logger.Info(m.Name + " Add Row for SC_VMK: " + HostName);
-                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKHost"].Value = VISDK.GetHostInventoryProperty(PoolCounter, "name");
-                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKDatacenter"].Value = VISDK.GetDatacenterName(VISDK.GetHostInventoryProperty(PoolCounter, "parent"));
-                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKCluster"].Value = VISDK.GetClusterName(VISDK.GetHostInventoryProperty(PoolCounter, "parent"));
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKPortGroup"].Value = vNic.portgroup;
+                            }
+                            catch
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKPortGroup"].Value = null;
+                            }
 
-                                try
+                            try
+                            {
+                                if (vNic.portgroup == "")
                                 {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKPortGroup"].Value = vNic.portgroup;
-                                }
-                                catch
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKPortGroup"].Value = null;
-                                }
-
-                                try
-                                {
-                                    if (vNic.portgroup == "")
+                                    try
                                     {
-                                        try
-                                        {
-                                            dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKPortGroup"].Value = VISDK.GetDSPortNameV2(vNic.spec.distributedVirtualPort.portgroupKey);
-                                        }
-                                        catch
-                                        {
-                                            dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKPortGroup"].Value = null;
-                                        }
+                                        dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKPortGroup"].Value = VISDK.GetDSPortNameV2(vNic.spec.distributedVirtualPort.portgroupKey);
+                                    }
+                                    catch
+                                    {
+                                        dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKPortGroup"].Value = null;
                                     }
                                 }
-                                catch
-                                {
-                                }
-
-                                try
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKDevice"].Value = vNic.device;
-                                }
-                                catch
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKDevice"].Value = null;
-                                }
-
-                                try
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMAC"].Value = vNic.spec.mac;
-                                }
-                                catch
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMAC"].Value = null;
-                                }
-
-                                try
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKDHCP"].Value = vNic.spec.ip.dhcp;
-                                }
-                                catch
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKDHCP"].Value = null;
-                                }
-
-                                try
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKIP"].Value = vNic.spec.ip.ipAddress;
-                                }
-                                catch
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKIP"].Value = null;
-                                }
-
-                                try
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKIP6"].Value = vNic.spec.ip.ipV6Config.ipV6Address[0].ipAddress;
-                                }
-                                catch
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKIP6"].Value = null;
-                                }
-
-                                try
-                                {
-                                    // Kernel adapter rows take their gateway from the kernel route
-                                    // config, not the console one read above.
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKGateway"].Value = HostVMkIpRouteConfig.defaultGateway;
-                                }
-                                catch
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKGateway"].Value = null;
-                                }
-
-                                try
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKGateway6"].Value = HostVMkIpRouteConfig.ipV6DefaultGateway;
-                                }
-                                catch
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKGateway6"].Value = null;
-                                }
-
-                                try
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMask"].Value = vNic.spec.ip.subnetMask;
-                                }
-                                catch
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMask"].Value = null;
-                                }
-
-                                try
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMTU"].Value = vNic.spec.mtu;
-                                }
-                                catch
-                                {
-                                    dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMTU"].Value = null;
-                                }
-
-                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKInstanceUUID"].Value = InstanceUUID;
-                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKVISDKServer"].Value = VISDK.Server;
-                                PoolPosixition++;
                             }
+                            catch
+                            {
+                            }
+
+                            try
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKDevice"].Value = vNic.device;
+                            }
+                            catch
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKDevice"].Value = null;
+                            }
+
+                            try
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMAC"].Value = vNic.spec.mac;
+                            }
+                            catch
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMAC"].Value = null;
+                            }
+
+                            try
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKDHCP"].Value = vNic.spec.ip.dhcp;
+                            }
+                            catch
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKDHCP"].Value = null;
+                            }
+
+                            try
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKIP"].Value = vNic.spec.ip.ipAddress;
+                            }
+                            catch
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKIP"].Value = null;
+                            }
+
+                            try
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKIP6"].Value = vNic.spec.ip.ipV6Config.ipV6Address[0].ipAddress;
+                            }
+                            catch
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKIP6"].Value = null;
+                            }
+
+                            try
+                            {
+                                // Kernel adapter rows take their gateway from the kernel route
+                                // config, not the console one read above.
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKGateway"].Value = HostVMkIpRouteConfig.defaultGateway;
+                            }
+                            catch
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKGateway"].Value = null;
+                            }
+
+                            try
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKGateway6"].Value = HostVMkIpRouteConfig.ipV6DefaultGateway;
+                            }
+                            catch
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKGateway6"].Value = null;
+                            }
+
+                            try
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMask"].Value = vNic.spec.ip.subnetMask;
+                            }
+                            catch
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMask"].Value = null;
+                            }
+
+                            try
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMTU"].Value = vNic.spec.mtu;
+                            }
+                            catch
+                            {
+                                dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKMTU"].Value = null;
+                            }
+
+                            dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKInstanceUUID"].Value = InstanceUUID;
+                            dataGridvSC_VMK.Rows[PoolPosixition].Cells["vSC_VMKVISDKServer"].Value = VISDK.Server;
+                            PoolPosixition++;
                         }
                     }
                 }

@@ -86,6 +86,7 @@ namespace MivaTo.Tests
             Assert.Equal(new[] { "vmkernel.csv" }, Directory.GetFiles(folder).Select(Path.GetFileName));
             var rows = ReadCsv(Path.Combine(folder, "vmkernel.csv"));
             Assert.Equal("Host", rows[0][0]);
+            // esx02 in the sample has no console adapter list, as an ESXi host: its kernel adapters are still listed.
             Assert.Equal(new[] { "vmk0", "vmk1", "vmk0", "vmk1" }, rows.Skip(1).Select(r => r[Array.IndexOf(rows[0], "Device")]));
         }
 
